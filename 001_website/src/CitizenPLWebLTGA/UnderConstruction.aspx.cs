@@ -1,0 +1,30 @@
+using System;
+
+
+
+using System.Web;
+
+using System.Web.UI;
+
+using System.Web.UI.WebControls;
+
+
+
+namespace CitizenPortal
+
+{
+    public class UnderConstruction : System.Web.UI.Page
+
+    {
+
+        protected void Page_Load(object sender, EventArgs e)
+
+        {
+
+
+
+        }
+
+    }
+
+}

@@ -1,0 +1,202 @@
+using CitizenPortalLib;
+using CitizenPortalLib.BLL;
+using CitizenPortalLib.DataStructs;
+using System;
+using System.Data;
+using System.Collections.Generic;
+using System.Web;
+using System.ServiceModel;
+using System.ServiceModel.Activation;
+using System.Data.SqlClient;
+using System.Data.OleDb;
+using System.Web.Script.Serialization;
+using System.Security.Cryptography;
+using CitizenPortal.Services;
+namespace CitizenPortal.Services
+{
+    [AspNetCompatibilityRequirements(RequirementsMode = AspNetCompatibilityRequirementsMode.Required)]
+    [ServiceBehavior(InstanceContextMode = InstanceContextMode.PerSession, ConcurrencyMode = ConcurrencyMode.Multiple)]
+    [GlobalErrorBehavior(typeof(GlobalErrorHandler))]
+    public class JKService : CitizenPortalLib.ServiceInterface.IJKService
+    {
+        public void DoWork()
+        {
+
+        }
+        private string GetCulture(List<Tuple<string, string>> SessionTuple)
+        {
+            string CurrentCulture = GetTupleValue(SessionTuple, "CurrentCulture");
+            string lang = "1";
+            if (CurrentCulture == "hi-IN")
+            {
+                lang = "2";
+            }
+            return lang;
+        }
+
+        private string GetKioskID(List<Tuple<string, string>> SessionTuple)
+        {
+            string UserType = GetTupleValue(SessionTuple, "UserType");
+            string KiosKID = GetTupleValue(SessionTuple, "ID");
+            return KiosKID;
+        }
+        private string GetTupleValue(List<Tuple<string, string>> SessionTuple, string Key)
+        {
+            string Value = "";
+            for (int dc = 0; dc < SessionTuple.Count; dc++)
+            {
+                if (SessionTuple[dc].Item1.ToUpper() == Key.ToUpper())
+                {
+                    Value = SessionTuple[dc].Item2;
+                    break;
+                }
+            }
+            return Value;
+        }
+        private void SendSMS(string MobileNo, string Message)
+        {
+           
+                 EMailSMS SendSMS = new EMailSMS();
+                 SendSMS.sendsms(MobileNo, Message, "NOTAPPLICABLE");
+        }
+        private void SendSMS(string MobileNo, string Message, string ServiceID, string ApplicationID, string ProfileID )
+        {
+
+            EMailSMS SendSMS = new EMailSMS();
+            SendSMS.sendsms(MobileNo, Message, ServiceID, ApplicationID, ProfileID);
+        }
+        private void SendMail(string MailID, string CCMailID,string BCCMailID, string Subject, string MailText, string ServiceID, string ApplicationID, string ProfileID)
+        {
+            try
+            {
+                if (MailID != "" && Subject != "" && MailText != "")
+                {
+                    CommonUtility.SendEmailWithAttachment(ServiceID, ApplicationID, ProfileID, MailID, CCMailID, BCCMailID, Subject, MailText, true, null);
+
+                }
+            }
+            catch (Exception e)
+            {
+            }
+        }
+        public string GetState()
+        {
+
+            System.Data.DataTable lstState = new GrievanceBLL().GetState();
+
+            List<object> iData = new List<object>();
+            using (DataTableReader dr = lstState.CreateDataReader())
+            {
+                while (dr.Read())
+                {
+                    
+                    iData.Add(   new { Value = dr["StateCode"], Text = dr["StateName"] });
+                }
+            }
+            return new JavaScriptSerializer().Serialize(iData);
+        }
+        public string GetDistrict(string prefix,string StateCode)
+        {
+
+            System.Data.DataTable lstState = new GrievanceBLL().GetDistrict(StateCode);
+            List<object> iData = new List<object>();
+            using (DataTableReader dr = lstState.CreateDataReader())
+            {
+                while (dr.Read())
+                {
+                    iData.Add(new { Value = dr["DistrictCode"], Text = dr["DistrictName"] });
+                }
+            }
+            return new JavaScriptSerializer().Serialize(iData);
+        }
+        public string GetBlock(string prefix, string DistrictCode)
+        {
+
+            System.Data.DataTable lstState = new GrievanceBLL().GetBlock(DistrictCode);
+            List<object> iData = new List<object>();
+            using (DataTableReader dr = lstState.CreateDataReader())
+            {
+                while (dr.Read())
+                {
+                    iData.Add(new { Value = dr["BlockCode"], Text = dr["BlockName"] });
+                }
+            }
+            return new JavaScriptSerializer().Serialize(iData);
+
+        }
+        public string GetPanchayat(string prefix, string SubDistrictCode)
+        {
+            System.Data.DataTable lstState = new GrievanceBLL().GetPanchayat(SubDistrictCode);
+            List<object> iData = new List<object>();
+            using (DataTableReader dr = lstState.CreateDataReader())
+            {
+                while (dr.Read())
+                {
+                    iData.Add(new { Value = dr["PanchayatCode"], Text = dr["PanchayatName"] });
+                }
+            }
+            return new JavaScriptSerializer().Serialize(iData);
+        }
+        public string InsertGrievanceData(Grievance_DT Data)
+        {
+            string[] Columns = new string[] { "GrievanceType", "Department", "ApplicantName", "Gender", "MobileNo", "EmailID", "CitizenType", "Address1", "Address2", "Country", "StateCode", "DistrictCode", "Constituency", "Pincode", "LodgedEarlier", "GrievanceDetail", "UploadedFile", "JSONData", "CreatedBy", "CreatedOn" };
+            DataTable dtResults = null;
+            string AppID = "";
+            GrievanceBLL oBLL = new GrievanceBLL();
+            ServiceResult SR = new ServiceResult();
+            SR.AppID = "";
+            SR.Status = "Error";
+            SR.intStatus = 0;
+            Data.CreatedOn = DateTime.Now;
+            Data.JSONData = "";       
+             Data.JSONData = new JavaScriptSerializer().Serialize(Data);
+            dtResults = oBLL.InsertGrievance(Data, Columns);
+
+            if (dtResults.Rows.Count > 0)
+            {
+             AppID = dtResults.Rows[0]["AppID"].ToString();
+             SR.AppID = AppID;
+             SR.Status = "Success";
+             SR.intStatus = 1;
+
+
+             SendSMS(dtResults.Rows[0]["Mobile"].ToString(), "Dear " + dtResults.Rows[0]["ApplicantName"].ToString() + " Your Grievance has lodged successfully. Your Grievance ID is " + AppID + ". From ElriVel Govt.");
+            }
+            return new JavaScriptSerializer().Serialize(SR);
+        }
+        public string BindDept(string prefix)
+        {
+            System.Data.DataTable lstDept = new GrievanceBLL().BindDept("");
+            List<object> iData = new List<object>();
+            using (DataTableReader dr = lstDept.CreateDataReader())
+            {
+                while (dr.Read())
+                {
+                    iData.Add(new { Value = dr["DeptID"], Text = dr["DepartmentName"] });
+                }
+            }
+            return new JavaScriptSerializer().Serialize(iData);
+        }
+        public string GetGrievanceTypes()
+        {
+            System.Data.DataTable lstGType = new GrievanceBLL().GetGrievanceTypes();
+            List<object> iData = new List<object>();
+            using (DataTableReader dr = lstGType.CreateDataReader())
+            {
+                while (dr.Read())
+                {
+                    iData.Add(new { Value = dr["GrievanceID"], Text = dr["GrievanceName"] });
+                }
+            }
+            return new JavaScriptSerializer().Serialize(iData);
+        }
+        public class ServiceResult
+        {
+            public string AppID { get; set; } 
+            public string RefundID { get; set; }
+            public string Status { get; set; }
+            public int intStatus { get; set; }
+            public string EditAppID { get; set; } 
+        }
+    }
+}
