@@ -6,7 +6,6 @@ using System.Web.UI.WebControls;
 using CitizenPortalLib;
 using CitizenPortalLib.BLL;
 using System.Data.SqlClient;
-using CitizenPortalLib.Model;
 using System.Web.Services;
 using Newtonsoft.Json;
 

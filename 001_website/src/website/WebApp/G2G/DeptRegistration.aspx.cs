@@ -4,7 +4,7 @@ using System.Web.Security;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using CitizenPortalLib;
-using System.Data.SqlClient;
+using MySqlConnector;
 using System.Configuration;
 using CitizenPortalLib.BLL;
 using System.Data;
@@ -164,8 +164,8 @@ namespace CitizenPortal.WebApp.G2G
                 txtDesignation.BorderColor = System.Drawing.Color.White;
             }
 
-            SqlConnection con = new SqlConnection(ConfigurationManager.ConnectionStrings["MasterDB"].ConnectionString);
-            SqlCommand cmd = new SqlCommand("DeptRegistrationSP", con);
+            MySqlConnection con = new MySqlConnection(ConfigurationManager.ConnectionStrings["MasterDB"].ConnectionString);
+            MySqlCommand cmd = new MySqlCommand("DeptRegistrationSP", con);
             cmd.CommandType = CommandType.StoredProcedure;
             try
             {

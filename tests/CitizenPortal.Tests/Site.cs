@@ -1,0 +1,81 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Net;
+using System.Net.Http;
+using System.Text.RegularExpressions;
+using MySqlConnector;
+
+namespace CitizenPortal.Tests
+{
+    /// <summary>A browser of the running site: keeps its cookies, posts its forms back, signs in.</summary>
+    public class Site
+    {
+        static readonly int Offset = int.Parse(Environment.GetEnvironmentVariable("PORT_OFFSET") ?? "0");
+        public static readonly string Web = "http://127.0.0.1:" + (8080 + Offset);
+        public static readonly string Services = "http://127.0.0.1:" + (8081 + Offset);
+        public static readonly string Stubs = "http://127.0.0.1:" + (8082 + Offset);
+
+        public readonly HttpClient Client;
+        public HttpResponseMessage Last;
+        public string Html = "";
+
+        public Site()
+        {
+            Client = new HttpClient(new HttpClientHandler { CookieContainer = new CookieContainer(), AllowAutoRedirect = false });
+            Client.Timeout = TimeSpan.FromMinutes(3);
+        }
+
+        public Site SignIn(string id)
+        {
+            Get("/CitizenPLWebLTGA/WebForm1.aspx?Mode=Test&PKey=LocalTestKey&Id=" + id);
+            return this;
+        }
+
+        public string Get(string path) => Send(new HttpRequestMessage(HttpMethod.Get, Web + path), path);
+
+        /// <summary>Posts the last page's form back with its hidden fields, changed by the given fields.</summary>
+        public string Post(string path, Dictionary<string, string> fields)
+        {
+            var form = Regex.Matches(Html, "<input[^>]*type=\"hidden\"[^>]*>").Cast<Match>()
+                .Select(m => new { n = Attr(m.Value, "name"), v = WebUtility.HtmlDecode(Attr(m.Value, "value")) })
+                .Where(x => x.n != null).GroupBy(x => x.n).ToDictionary(g => g.Key, g => g.First().v ?? "");
+            foreach (var f in fields) form[f.Key] = f.Value;
+            return Send(new HttpRequestMessage(HttpMethod.Post, Web + path) { Content = new FormUrlEncodedContent(form) }, path);
+        }
+
+        /// <summary>Calls a page method as the page's script does: a POST with a JSON body; returns "d".</summary>
+        public string PageMethod(string path, string json)
+        {
+            var req = new HttpRequestMessage(HttpMethod.Post, Web + path) { Content = new StringContent(json, System.Text.Encoding.UTF8, "application/json") };
+            Send(req, path);
+            return Newtonsoft.Json.Linq.JObject.Parse(Html)["d"].ToString();
+        }
+
+        string Send(HttpRequestMessage req, string path)
+        {
+            Last = Client.SendAsync(req).Result;
+            Html = Last.Content.ReadAsStringAsync().Result;
+            if ((int)Last.StatusCode >= 500) throw new Exception(path + ": " + Last.StatusCode + "\n" + Html);
+            return Html;
+        }
+
+        public string Location => Last.Headers.Location?.ToString();
+
+        static string Attr(string tag, string name)
+        {
+            var m = Regex.Match(tag, name + "=\"([^\"]*)\"");
+            return m.Success ? m.Groups[1].Value : null;
+        }
+
+        /// <summary>Runs SQL on the site's database (for rows that another screen would have stored).</summary>
+        public static object Sql(string sql)
+        {
+            using (var con = new MySqlConnection("Server=127.0.0.1;Port=" + (3307 + Offset) + ";Database=citizenportal;User ID=root;Password=;AllowUserVariables=true"))
+            {
+                con.Open();
+                return new MySqlCommand(sql, con).ExecuteScalar();
+            }
+        }
+    }
+}
