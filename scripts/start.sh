@@ -28,7 +28,8 @@ SITES="001_website/site:$((9001 + O)):$WEB_PORT 002_CitizenPortalServices/site:$
   for s in $SITES; do
     IFS=: read dir fport port <<<"$s"
     [ -d "$ROOT/$dir" ] || continue
-    sed -i -e "s/Port=3307;/Port=$DB_PORT;/; s/127.0.0.1:8080/127.0.0.1:$WEB_PORT/g; s/127.0.0.1:8081/127.0.0.1:$SVC_PORT/g; s/127.0.0.1:8082/127.0.0.1:$STUB_PORT/g" "$ROOT/$dir/web.config"
+    sed -i -e "s/Port=3307;/Port=$DB_PORT;/; s/127.0.0.1:8080/127.0.0.1:$WEB_PORT/g; s/127.0.0.1:8081/127.0.0.1:$SVC_PORT/g; s/127.0.0.1:8082/127.0.0.1:$STUB_PORT/g; s#\"App_Data/#\"$ROOT/$dir/App_Data/#" "$ROOT/$dir/web.config"
+    mkdir -p "$ROOT/$dir/App_Data/Mail"
     fastcgi-mono-server4 /applications=/:"$ROOT/$dir" /socket=tcp:127.0.0.1:$fport >"$RUN/${dir%%/*}.log" 2>&1 &
     echo "  server { listen 127.0.0.1:$port; root $ROOT/$dir; location / { fastcgi_pass 127.0.0.1:$fport; include /etc/nginx/fastcgi_params;"
     echo "    fastcgi_param PATH_INFO \"\"; fastcgi_param SCRIPT_FILENAME \$document_root\$fastcgi_script_name; } }"
@@ -36,6 +37,9 @@ SITES="001_website/site:$((9001 + O)):$WEB_PORT 002_CitizenPortalServices/site:$
   echo "}"
 } >"$RUN/nginx.conf"
 nginx -c "$RUN/nginx.conf"
+for port in $WEB_PORT $SVC_PORT $STUB_PORT; do  # until each fastcgi server answers
+  for i in $(seq 60); do [ "$(curl -s -o /dev/null -w '%{http_code}' http://127.0.0.1:$port/)" != 502 ] && break; sleep 0.5; done
+done
 echo "MariaDB:  127.0.0.1:$DB_PORT (database citizenportal)"
 echo "Website:  http://127.0.0.1:$WEB_PORT/CitizenPLWebLTGA/UnderConstruction.aspx"
 [ -d 002_CitizenPortalServices/site ] && echo "Services: http://127.0.0.1:$SVC_PORT/eDistrict/CommonServices/JKService.svc"
