@@ -6,6 +6,8 @@ using System.Net.Http;
 using System.Text.RegularExpressions;
 using MySqlConnector;
 
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace CitizenPortal.Tests
 {
     /// <summary>A browser of the running site: keeps its cookies, posts its forms back, signs in.</summary>

@@ -4,6 +4,7 @@
 <head runat="server"><title>DC Sub Users</title></head>
 <body>
     <form id="form1" runat="server">
+        <asp:ScriptManager ID="ScriptManager1" runat="server" />
         <h2>DC Sub Users</h2>
         Department <select id="ddlDepartment" runat="server"></select>
         <asp:Button ID="btnSearchRec" runat="server" Text="Search" OnClick="btnSearchRec_Click" />

@@ -4,6 +4,7 @@
 <head runat="server"><title>Department Registration</title></head>
 <body>
     <form id="form1" runat="server">
+        <asp:ScriptManager ID="ScriptManager1" runat="server" />
         <input type="hidden" id="Token" runat="server" />
         <h2>Department Registration</h2>
         <div id="AllDetails" runat="server">

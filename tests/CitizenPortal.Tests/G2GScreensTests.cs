@@ -1,0 +1,98 @@
+using System.Collections.Generic;
+using Xunit;
+
+namespace CitizenPortal.Tests
+{
+    public class G2GScreensTests
+    {
+        static string Grievance(int dept, int status, string name, string createdOn = "2026-11-20") =>
+            Site.Sql($"INSERT INTO GrievanceDetails (Department, ApplicantName, MobileNo, GrievanceDetail, Status, CreatedOn) VALUES ({dept}, '{name}', '9000000001', 'Road repair', {status}, '{createdOn}'); SELECT LAST_INSERT_ID()").ToString();
+
+        [Fact]
+        public void DCSubUserListsDepartmentsAndSearchesTheirSubUsers()
+        {
+            var site = new Site().SignIn("DCSubJammu");
+            Assert.Contains("\"DepartmentName\": \"Revenue Department\"", site.PageMethod("/WebApp/G2G/DCSubUser.aspx/GetDept_DCUser", "{}"));
+            site.Get("/WebApp/G2G/DCSubUser.aspx");
+            site.Post("/WebApp/G2G/DCSubUser.aspx", new Dictionary<string, string> { ["ddlDepartment"] = "1", ["btnSearchRec"] = "Search" });
+            Assert.Contains("<td>DCSubJammu</td>", site.Html);
+            Assert.DoesNotContain("No Data Found", site.Html);
+            site.Post("/WebApp/G2G/DCSubUser.aspx", new Dictionary<string, string> { ["ddlDepartment"] = "2", ["btnSearchRec"] = "Search" });
+            Assert.Contains("alert('No Data Found As Per Search Filters.');", site.Html);
+        }
+
+        [Fact]
+        public void DeptRegistrationChecksEachFieldStoresAndReloadsForUpdate()
+        {
+            Site.Sql("DELETE FROM DeptRegistration WHERE DepartmentName = 'DeptUser2'");
+            var site = new Site().SignIn("DeptUser2");
+            site.Get("/WebApp/G2G/DeptRegistration.aspx");
+            Assert.Contains("value=\"Submit\"", site.Html);
+            var form = new Dictionary<string, string> { ["txtHeadDept"] = "Dr. Mehta", ["txtMobileNo"] = "9811111111", ["txtNodalOfficerName"] = "S. Rao",
+                ["txtEmailID"] = "health@portal.local", ["txtContactInfo"] = "Civil Secretariat", ["txtDesignation"] = "", ["btnSubmit"] = "Submit" };
+            site.Post("/WebApp/G2G/DeptRegistration.aspx", form);
+            Assert.Contains("alert('Please Enter Designation!');", site.Html);
+            form["txtEmailID"] = "";
+            site.Post("/WebApp/G2G/DeptRegistration.aspx", form);
+            Assert.Contains("alert('Please Enter Email ID!');", site.Html);
+            form["txtEmailID"] = "health@portal.local";
+            form["txtDesignation"] = "Commissioner";
+            site.Post("/WebApp/G2G/DeptRegistration.aspx", form);
+            Assert.Contains("alert('Department added successfully!');", site.Html);
+
+            site.Get("/WebApp/G2G/DeptRegistration.aspx");
+            Assert.Contains("value=\"Update\"", site.Html);
+            Assert.Contains("value=\"Commissioner\"", site.Html);
+            form["txtHeadDept"] = "Dr. Kapoor";
+            form["btnSubmit"] = "Update";
+            site.Post("/WebApp/G2G/DeptRegistration.aspx", form);
+            Assert.Equal("1", Site.Sql("SELECT COUNT(*) FROM DeptRegistration WHERE DepartmentName = 'DeptUser2'").ToString());
+
+            site.SignIn("Clerk").Get("/WebApp/G2G/DepartmentProfileData.aspx");
+            Assert.Contains("<td>Dr. Kapoor</td>", site.Html);
+            site.Post("/WebApp/G2G/DepartmentProfileData.aspx", new Dictionary<string, string> { ["btnBack"] = "Back" });
+            Assert.Equal("/WebApp/G2G/G2GDashBoard.aspx", site.Location);
+        }
+
+        [Fact]
+        public void DeptSummaryCountsByDepartmentAndFiltersByDatesAndDepartment()
+        {
+            Site.Sql("DELETE FROM GrievanceDetails WHERE Department IN (5, 6)");
+            string pending = Grievance(5, 1, "Summary Pending"), disposed = Grievance(5, 4, "Summary Disposed");
+            Grievance(6, 5, "Summary Rejected", "2025-01-10");
+            var site = new Site().SignIn("Clerk");
+            site.Get("/WebApp/G2G/DeptSummary.aspx");
+            Assert.Contains("<option value=\"5\">Power Development Department</option>", site.Html);
+            Assert.Contains("<td>Power Development Department</td><td>2</td><td>1</td><td>1</td><td>0</td>", site.Html);
+            Assert.Contains("<td>Rural Development Department</td>", site.Html);
+
+            site.Post("/WebApp/G2G/DeptSummary.aspx", new Dictionary<string, string> { ["txtFromDate"] = "2026-11-01", ["txtToDate"] = "2026-11-30", ["ddlDepartment"] = "-Select-", ["btnSearch"] = "Search" });
+            Assert.Contains("<td>Power Development Department</td>", site.Html);
+            Assert.DoesNotContain("<td>Rural Development Department</td>", site.Html);
+            site.Post("/WebApp/G2G/DeptSummary.aspx", new Dictionary<string, string> { ["txtFromDate"] = "", ["txtToDate"] = "", ["ddlDepartment"] = "6", ["btnSearch"] = "Search" });
+            Assert.Contains("<td>Rural Development Department</td>", site.Html);
+            Assert.DoesNotContain("<td>Power Development Department</td>", site.Html);
+
+            string rows = site.PageMethod("/WebApp/G2G/DeptSummary.aspx/GetData", "{\"Dept\":\"5\",\"Status\":\"Disposed\"}");
+            Assert.Contains("\"AppID\": " + disposed, rows);
+            Assert.DoesNotContain("\"AppID\": " + pending, rows);
+        }
+
+        [Fact]
+        public void DepartmentUserSeesOnlyTheirDepartment()
+        {
+            Grievance(2, 1, "Health Complaint");
+            Grievance(4, 1, "Works Complaint");
+            var site = new Site().SignIn("DeptUser2");
+            site.Get("/WebApp/G2G/DeptSummary.aspx");
+            Assert.Contains("<td>Health Department</td>", site.Html);
+            Assert.DoesNotContain("<td>Public Works Department</td>", site.Html);
+
+            site.Get("/WebApp/G2G/G2GDeptDashboard.aspx");
+            Assert.Equal("/WebApp/G2GV2/DeptDashboard.aspx", site.Location);
+            string rows = site.PageMethod("/WebApp/G2G/G2GDeptDashboard.aspx/GetDataFromDB", "{}");
+            Assert.Contains("\"Applicant Name\": \"Health Complaint\"", rows);
+            Assert.DoesNotContain("Works Complaint", rows);
+        }
+    }
+}
