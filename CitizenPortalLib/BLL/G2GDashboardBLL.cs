@@ -24,5 +24,10 @@ namespace CitizenPortalLib.BLL
         {
             return DBHelper.ExecuteDataTable("SearchGrievanceDataByClerkSP", "@AppID", AppID, "@FromDate", FromDate, "@ToDate", ToDate, "@LoginID", LoginID, "@Status", Status, "@Department", Department);
         }
+
+        public DataTable GetDeptData(string Flag, string LoginID, string FromDate, string ToDate)
+        {
+            return DBHelper.ExecuteDataTable("GetDeptDataSP", "@Flag", Flag, "@LoginID", LoginID, "@FromDate", FromDate, "@ToDate", ToDate);
+        }
     }
 }

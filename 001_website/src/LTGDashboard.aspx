@@ -1,0 +1,41 @@
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="LTGDashboard.aspx.cs" Inherits="CitizenPortal.LTGDashboard.Dashboard" %>
+<!DOCTYPE html>
+<html>
+<head runat="server">
+    <title>LTG Dashboard</title>
+    <style>.best th { background: #BAE8E8; } .worst th { background: #FB7756; }</style>
+    <script>
+        // The grids of the best (GetData) and the worst (GetData2) performers.
+        function GetData(id) { document.getElementById(id).className = 'best'; }
+        function GetData2(id) { document.getElementById(id).className = 'worst'; }
+        // The charts' data, from a page method (YearReport, YearWiseGrievances, PieChart1..4, BCGOPieChart, OverAllGrievances).
+        function GetChartData(method, done) {
+            var xhr = new XMLHttpRequest();
+            xhr.open('POST', 'LTGDashboard.aspx/' + method);
+            xhr.setRequestHeader('Content-Type', 'application/json; charset=utf-8');
+            xhr.onload = function () { done(JSON.parse(xhr.responseText).d); };
+            xhr.send('{}');
+        }
+    </script>
+</head>
+<body>
+    <form id="form1" runat="server">
+        <asp:ScriptManager ID="ScriptManager1" runat="server" />
+        Total <span id="lblTotalGrievance" runat="server"></span>
+        In Process <span id="lblGrievanceInProcess" runat="server"></span>
+        Disposed <span id="lblGrievanceDisposed" runat="server"></span>
+        Rejected <span id="lblGrievanceRejected" runat="server"></span>
+        Disposal <span id="lblGrievancePercentage" runat="server"></span>
+        <h3>Top 6 Performing Departments</h3>
+        <asp:GridView ID="TP6PD" runat="server" ShowFooter="true" OnPreRender="TP6PD_PreRender" />
+        <h3>Bottom 6 Performing Departments</h3>
+        <asp:GridView ID="BT6PD" runat="server" ShowFooter="true" OnPreRender="BT6PD_PreRender" />
+        <div id="Not4As" runat="server">
+            <h3>Top 5 Performing Districts</h3>
+            <asp:GridView ID="TP5PD" runat="server" ShowFooter="true" OnPreRender="TP5PD_PreRender" />
+            <h3>Bottom 5 Performing Districts</h3>
+            <asp:GridView ID="BT5PD" runat="server" ShowFooter="true" OnPreRender="BT5PD_PreRender" />
+        </div>
+    </form>
+</body>
+</html>
