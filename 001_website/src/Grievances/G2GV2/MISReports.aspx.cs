@@ -6,11 +6,9 @@ using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using CitizenPortalLib.BLL;
-using CitizenPortalLib.MODEL;
 using System.IO;
 using System.Configuration;
-using System.Data.SqlClient;
-using DevExpress.Data.Linq.Helpers;
+using MySqlConnector;
 using DevExpress.Web;
 using DevExpress.XtraCharts;
 
@@ -167,7 +165,7 @@ namespace CitizenPortal.WebApp.G2GV2
             }
         }
 
-        private System.Data.DataSet ExecuteQuery(string SqlQuery, params SqlParameter[] Parameters)
+        private System.Data.DataSet ExecuteQuery(string SqlQuery, params MySqlParameter[] Parameters)
         {
             String Conn = ConnString;
 
@@ -175,11 +173,11 @@ namespace CitizenPortal.WebApp.G2GV2
 
             DataSet ds = new DataSet();
 
-            using (SqlConnection Con = new SqlConnection(Conn))
+            using (MySqlConnection Con = new MySqlConnection(Conn))
             {
                 try
                 {
-                    SqlDataAdapter rptDataAdapter = new SqlDataAdapter(SQLQuery, Con);
+                    MySqlDataAdapter rptDataAdapter = new MySqlDataAdapter(SQLQuery, Con);
 
                     rptDataAdapter.SelectCommand.CommandTimeout = 3000;
 
@@ -209,11 +207,11 @@ namespace CitizenPortal.WebApp.G2GV2
 
             DataSet ds = new DataSet();
 
-            using (SqlConnection Con = new SqlConnection(Conn))
+            using (MySqlConnection Con = new MySqlConnection(Conn))
             {
                 try
                 {
-                    SqlDataAdapter rptDataAdapter = new SqlDataAdapter(SQLQuery, Con);
+                    MySqlDataAdapter rptDataAdapter = new MySqlDataAdapter(SQLQuery, Con);
 
                     rptDataAdapter.SelectCommand.CommandTimeout = 3000;
 
@@ -238,23 +236,23 @@ namespace CitizenPortal.WebApp.G2GV2
             }
             
             DataSet ds = new DataSet();
-            SqlCommand CMD = new SqlCommand();
+            MySqlCommand CMD = new MySqlCommand();
 
-            using (SqlConnection Con = new SqlConnection(Conn))
+            using (MySqlConnection Con = new MySqlConnection(Conn))
             {
                 try
                 {
 
-                    CMD = new SqlCommand(SqlQuery, Con);
+                    CMD = new MySqlCommand(SqlQuery, Con);
 
-                    SqlDataAdapter Adap = new SqlDataAdapter();
+                    MySqlDataAdapter Adap = new MySqlDataAdapter();
 
                     CMD.CommandType = CommandType.StoredProcedure;
-                    CMD.Parameters.Add(new SqlParameter("@FromDate", FromDate));
-                    CMD.Parameters.Add(new SqlParameter("@ToDate", ToDate));
-                    CMD.Parameters.Add(new SqlParameter("@CreatedBy", CreatedBy));
-                    CMD.Parameters.Add(new SqlParameter("@ReportID", ReportID));
-                    CMD.Parameters.Add(new SqlParameter("@District", District));
+                    CMD.Parameters.Add(new MySqlParameter("@FromDate", FromDate));
+                    CMD.Parameters.Add(new MySqlParameter("@ToDate", ToDate));
+                    CMD.Parameters.Add(new MySqlParameter("@CreatedBy", CreatedBy));
+                    CMD.Parameters.Add(new MySqlParameter("@ReportID", ReportID));
+                    CMD.Parameters.Add(new MySqlParameter("@District", District));
 
 
                     Adap.SelectCommand = CMD;
@@ -277,20 +275,20 @@ namespace CitizenPortal.WebApp.G2GV2
             String SQLQueryProcedureName = "GetMISReportIDSP";
 
             DataSet ds = new DataSet();
-            SqlCommand CMD = new SqlCommand();
+            MySqlCommand CMD = new MySqlCommand();
 
-            using (SqlConnection Con = new SqlConnection(Conn))
+            using (MySqlConnection Con = new MySqlConnection(Conn))
             {
                 try
                 {
 
-                    CMD = new SqlCommand(SQLQueryProcedureName, Con);
+                    CMD = new MySqlCommand(SQLQueryProcedureName, Con);
 
-                    SqlDataAdapter Adap = new SqlDataAdapter();
+                    MySqlDataAdapter Adap = new MySqlDataAdapter();
 
                     CMD.CommandType = CommandType.StoredProcedure;
-                    CMD.Parameters.Add(new SqlParameter("@Role", Role));
-                    CMD.Parameters.Add(new SqlParameter("@LoginID", LoginID));
+                    CMD.Parameters.Add(new MySqlParameter("@Role", Role));
+                    CMD.Parameters.Add(new MySqlParameter("@LoginID", LoginID));
                     Adap.SelectCommand = CMD;
                     Adap.SelectCommand.CommandTimeout = 3000;
                     Adap.Fill(ds);
@@ -374,7 +372,7 @@ namespace CitizenPortal.WebApp.G2GV2
 
             YSql = "Select * from ReportMasterTb where IsActive = 1 And ReportID=@ReportID";
 
-            dsReport = ExecuteQuery(YSql, new SqlParameter("@ReportID", ReportID));
+            dsReport = ExecuteQuery(YSql, new MySqlParameter("@ReportID", ReportID));
 
             if ((dsReport == null))
             {
@@ -439,13 +437,13 @@ namespace CitizenPortal.WebApp.G2GV2
 
             YSql = "Select * from ReportLayoutTb where IsActive = 1 And ReportID=@ReportID";
 
-            dsReportDetails = ExecuteQuery(YSql, new SqlParameter("@ReportID", ReportID));
+            dsReportDetails = ExecuteQuery(YSql, new MySqlParameter("@ReportID", ReportID));
 
             ChartHeight = Convert.ToInt32(dsReportDetails.Tables[0].Rows[0]["Height"].ToString());
 
             YSql = "Select * from ReportSectionMastertb where IsActive = 1 And ReportID=@ReportID";
 
-            dsCharts = ExecuteQuery(YSql, new SqlParameter("@ReportID", ReportID));
+            dsCharts = ExecuteQuery(YSql, new MySqlParameter("@ReportID", ReportID));
 
             pTargetPlaceholder = pnlCharts;
 
@@ -542,7 +540,7 @@ namespace CitizenPortal.WebApp.G2GV2
 
             YSql = "Select * from ReportMasterTB where IsActive = 1 And ReportID=@ReportID";
 
-            dsReport = ExecuteQuery(YSql, new SqlParameter("@ReportID", ReportID));
+            dsReport = ExecuteQuery(YSql, new MySqlParameter("@ReportID", ReportID));
 
             if ((dsReport == null))
             {
@@ -597,13 +595,13 @@ namespace CitizenPortal.WebApp.G2GV2
 
             YSql = "Select * from ReportLayoutTb where IsActive = 1 And ReportID=@ReportID";
 
-            dsReportDetails = ExecuteQuery(YSql, new SqlParameter("@ReportID", ReportID));
+            dsReportDetails = ExecuteQuery(YSql, new MySqlParameter("@ReportID", ReportID));
 
             ChartHeight = Convert.ToInt32(dsReportDetails.Tables[0].Rows[0]["Height"].ToString());
 
             YSql = "Select * from ReportSectionMasterTb where IsActive = 1 And ReportID=@ReportID";
 
-            dsCharts = ExecuteQuery(YSql, new SqlParameter("@ReportID", ReportID));
+            dsCharts = ExecuteQuery(YSql, new MySqlParameter("@ReportID", ReportID));
 
             pTargetPlaceholder = pnlCharts;
 
@@ -662,6 +660,40 @@ namespace CitizenPortal.WebApp.G2GV2
 
                 pTargetPlaceholder.Controls.Add(new LiteralControl("</tr></table>"));
             }
+        }
+
+        /// <summary>Adds to the panel, in a cell of the given width and height, the section's grid or chart of the report's data.</summary>
+        private void CreateControl(ref Panel pTargetPlaceholder, String ReportID, String SectionID, int Width, int Height)
+        {
+            DataRow Section = ExecuteQuery("Select * from ReportSectionMastertb where IsActive = 1 And ReportID=@ReportID And SectionID=@SectionID",
+                new MySqlParameter("@ReportID", ReportID), new MySqlParameter("@SectionID", SectionID)).Tables[0].Rows[0];
+
+            pTargetPlaceholder.Controls.Add(new LiteralControl("<td style='width:" + Width + "px; height:" + Height + "px; vertical-align:top'><h4>" + HttpUtility.HtmlEncode(Section["SectionName"].ToString()) + "</h4>"));
+
+            if (Section["SectionType"].ToString() == "Grid")
+            {
+                ASPxGridView grid = new ASPxGridView();
+                grid.ID = "grid" + SectionID;
+                grid.DataBinding += grid_DataBinding;
+                grid.CustomCallback += grid_CustomCallback;
+                pTargetPlaceholder.Controls.Add(grid);
+                grid.DataBind();
+            }
+            else
+            {
+                DevExpress.XtraCharts.Web.WebChartControl chart = new DevExpress.XtraCharts.Web.WebChartControl();
+                chart.ID = "chart" + SectionID;
+                chart.Width = Width;
+                chart.Height = Height;
+                Series series = new Series(Section["SectionName"].ToString(), ViewType.Bar);
+                series.ArgumentDataMember = Section["ArgumentColumn"].ToString();
+                series.ValueDataMembers.AddRange(new string[] { Section["ValueColumn"].ToString() });
+                chart.Series.Add(series);
+                chart.DataSource = m_ReportData.Tables[0];
+                pTargetPlaceholder.Controls.Add(chart);
+            }
+
+            pTargetPlaceholder.Controls.Add(new LiteralControl("</td>"));
         }
 
         protected void grid_DataBinding(object sender, EventArgs e)
@@ -892,7 +924,7 @@ namespace CitizenPortal.WebApp.G2GV2
 
             DataTable dt = new DataTable();
 
-            dt = ExecuteQuery(YSql, new SqlParameter("@UserID", UserID), new SqlParameter("@MenuID", MenuID), new SqlParameter("@ReportID", ReportID)).Tables[0];
+            dt = ExecuteQuery(YSql, new MySqlParameter("@UserID", UserID), new MySqlParameter("@MenuID", MenuID), new MySqlParameter("@ReportID", ReportID)).Tables[0];
 
             if (dt != null && dt.Rows.Count > 0)
             {
