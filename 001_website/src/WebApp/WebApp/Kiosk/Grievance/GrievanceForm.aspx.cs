@@ -3,7 +3,7 @@ using CitizenPortalLib.BLL;
 using CitizenPortalLib.DataStructs;
 using System;
 using System.Data;
-using System.Data.SqlClient;
+using MySqlConnector;
 using System.IO;
 using System.Security.Cryptography;
 using System.Text.RegularExpressions;
@@ -351,7 +351,7 @@ namespace CitizenPortal.WebApp.Kiosk.Grievance
                 {
                     Directory.CreateDirectory(path);
                 }
-                path = path + "\\";
+                path = path + "/";
                 string File = path + sSavePath;
                 sFilePath = sPath + "//" + sSavePath;
                 FU1.PostedFile.SaveAs(File);
@@ -454,7 +454,7 @@ namespace CitizenPortal.WebApp.Kiosk.Grievance
         protected void BtnSendOTP_Click(object sender, EventArgs e)
         {
             iCntImg++;
-            SqlConnection con = new SqlConnection(ConfigurationManager.ConnectionStrings["MasterDB"].ConnectionString);
+            MySqlConnection con = new MySqlConnection(ConfigurationManager.ConnectionStrings["MasterDB"].ConnectionString);
 
             if (txtMobNo.Text == "")
             {
@@ -481,7 +481,7 @@ namespace CitizenPortal.WebApp.Kiosk.Grievance
                     SendSMS(txtMobNo.Text, Msg, "SMS_TEMPLATE_ID_OTP");
                     ScriptManager.RegisterStartupScript(this, this.GetType(), "alert", "alert('OTP Sent On Your Mobile No, Please Check And Verify!');", true);
                     con.Open();
-                    SqlCommand cmd = new SqlCommand("InsertOTPInfoSP", con);
+                    MySqlCommand cmd = new MySqlCommand("InsertOTPInfoSP", con);
                     cmd.CommandType = CommandType.StoredProcedure;
 
                     cmd.Parameters.AddWithValue("@MobileNo", txtMobNo.Text);
@@ -531,15 +531,15 @@ namespace CitizenPortal.WebApp.Kiosk.Grievance
         protected void BtnVerifyOTP_Click(object sender, EventArgs e)
         {
             DataTable dt = new DataTable();
-            SqlConnection con = new SqlConnection(ConfigurationManager.ConnectionStrings["MasterDB"].ConnectionString);
+            MySqlConnection con = new MySqlConnection(ConfigurationManager.ConnectionStrings["MasterDB"].ConnectionString);
             con.Open();
 
-            SqlCommand cmd = new SqlCommand("ValidateOTPInfoSP", con);
+            MySqlCommand cmd = new MySqlCommand("ValidateOTPInfoSP", con);
             cmd.CommandType = CommandType.StoredProcedure;
             cmd.Parameters.AddWithValue("@MobileNo", txtMobNo.Text);
             cmd.Parameters.AddWithValue("@OTPEntered", txtOTP.Text);
 
-            SqlDataAdapter da = new SqlDataAdapter(cmd);
+            MySqlDataAdapter da = new MySqlDataAdapter(cmd);
 
             da.Fill(dt);
 
@@ -577,7 +577,7 @@ namespace CitizenPortal.WebApp.Kiosk.Grievance
 
         protected void btnResendOTP_Click(object sender, EventArgs e)
         {
-            SqlConnection con = new SqlConnection(ConfigurationManager.ConnectionStrings["MasterDB"].ConnectionString);
+            MySqlConnection con = new MySqlConnection(ConfigurationManager.ConnectionStrings["MasterDB"].ConnectionString);
 
             if (txtMobNo.Text == "")
             {
@@ -600,7 +600,7 @@ namespace CitizenPortal.WebApp.Kiosk.Grievance
             SendSMS(txtMobNo.Text, Msg, "SMS_TEMPLATE_ID_OTP");
             ScriptManager.RegisterStartupScript(this, this.GetType(), "alert", "alert('OTP Re-Sent On Your Mobile No, Please Check And Verify!');", true);
             con.Open();
-            SqlCommand cmd = new SqlCommand("InsertOTPInfoSP", con);
+            MySqlCommand cmd = new MySqlCommand("InsertOTPInfoSP", con);
             cmd.CommandType = CommandType.StoredProcedure;
 
             cmd.Parameters.AddWithValue("@MobileNo", txtMobNo.Text);
@@ -633,7 +633,7 @@ namespace CitizenPortal.WebApp.Kiosk.Grievance
             string sresult = string.Empty;
             if (flUpl.HasFile)
             {
-                if (flUpl.FileBytes.Length > 1048576)
+                if (flUpl.PostedFile.ContentLength > 1048576)
                 {
                     sresult = "File should not be greater than 1MB !";
                 }
