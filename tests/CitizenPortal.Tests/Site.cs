@@ -34,14 +34,22 @@ namespace CitizenPortal.Tests
 
         public string Get(string path) => Send(new HttpRequestMessage(HttpMethod.Get, Web + path), path);
 
-        /// <summary>Posts the last page's form back with its hidden fields, changed by the given fields.</summary>
-        public string Post(string path, Dictionary<string, string> fields)
+        /// <summary>Posts the last page's form back with its hidden fields, changed by the given fields; with a file, as multipart.</summary>
+        public string Post(string path, Dictionary<string, string> fields, string fileField = null, string fileName = null, byte[] file = null)
         {
             var form = Regex.Matches(Html, "<input[^>]*type=\"hidden\"[^>]*>").Cast<Match>()
                 .Select(m => new { n = Attr(m.Value, "name"), v = WebUtility.HtmlDecode(Attr(m.Value, "value")) })
                 .Where(x => x.n != null).GroupBy(x => x.n).ToDictionary(g => g.Key, g => g.First().v ?? "");
             foreach (var f in fields) form[f.Key] = f.Value;
-            return Send(new HttpRequestMessage(HttpMethod.Post, Web + path) { Content = new FormUrlEncodedContent(form) }, path);
+            HttpContent content = new FormUrlEncodedContent(form);
+            if (file != null)
+            {
+                var multipart = new MultipartFormDataContent();
+                foreach (var f in form) multipart.Add(new StringContent(f.Value), f.Key);
+                multipart.Add(new ByteArrayContent(file), fileField, fileName);
+                content = multipart;
+            }
+            return Send(new HttpRequestMessage(HttpMethod.Post, Web + path) { Content = content }, path);
         }
 
         /// <summary>Calls a page method as the page's script does: a POST with a JSON body; returns "d".</summary>
