@@ -120,6 +120,7 @@ namespace CitizenPortal.Tests
             string mobile = NewMobile();
             var cases = new Dictionary<string, string[]>
             {
+                ["Please Select Department From List!"] = new[] { "ddlDeptType", "0" },
                 ["Please Enter Other Department Name!"] = new[] { "ddlDeptType", "332" },
                 ["Please Enter Citizen Type From List!"] = new[] { "ddlCitizenType", "0" },
                 ["Please Enter Applicant Name!"] = new[] { "txtAppName", "" },

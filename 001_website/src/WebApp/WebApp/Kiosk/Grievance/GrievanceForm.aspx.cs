@@ -153,7 +153,7 @@ namespace CitizenPortal.WebApp.Kiosk.Grievance
                 ddlDeptType.DataTextField = "DepartmentName";
                 ddlDeptType.DataSource = dt;
                 ddlDeptType.DataBind();
-                ddlDeptType.Items.Insert(0, "-Select-");
+                ddlDeptType.Items.Insert(0, new ListItem("-Select-", "0"));
             }
         }
         private void GetState()
