@@ -1,3 +1,5 @@
+using System.Configuration;
+using System.Net.Configuration;
 using System.Net.Mail;
 
 namespace CitizenPortalLib
@@ -11,6 +13,10 @@ namespace CitizenPortalLib
             using (MailMessage mail = new MailMessage())
             using (SmtpClient client = new SmtpClient())
             {
+                // Mono's SmtpClient does not read the delivery method and pickup folder of the configuration: set them.
+                SmtpSection smtp = (SmtpSection)ConfigurationManager.GetSection("system.net/mailSettings/smtp");
+                client.DeliveryMethod = smtp.DeliveryMethod;
+                client.PickupDirectoryLocation = smtp.SpecifiedPickupDirectory.PickupDirectoryLocation;
                 mail.To.Add(MailID);
                 if (!string.IsNullOrEmpty(CCMailID)) mail.CC.Add(CCMailID);
                 if (!string.IsNullOrEmpty(BCCMailID)) mail.Bcc.Add(BCCMailID);

@@ -1,3 +1,4 @@
+using CitizenPortalLib;
 using CitizenPortalLib.BLL;
 using CitizenPortalLib.DataStructs;
 using CitizenPortalLib.ServiceInterface;

@@ -17,67 +17,11 @@ namespace CitizenPortal.Services
     [AspNetCompatibilityRequirements(RequirementsMode = AspNetCompatibilityRequirementsMode.Required)]
     [ServiceBehavior(InstanceContextMode = InstanceContextMode.PerSession, ConcurrencyMode = ConcurrencyMode.Multiple)]
     [GlobalErrorBehavior(typeof(GlobalErrorHandler))]
-    public class JKService : CitizenPortalLib.ServiceInterface.IJKService
+    public class JKService : ServiceBase, CitizenPortalLib.ServiceInterface.IJKService
     {
         public void DoWork()
         {
 
-        }
-        private string GetCulture(List<Tuple<string, string>> SessionTuple)
-        {
-            string CurrentCulture = GetTupleValue(SessionTuple, "CurrentCulture");
-            string lang = "1";
-            if (CurrentCulture == "hi-IN")
-            {
-                lang = "2";
-            }
-            return lang;
-        }
-
-        private string GetKioskID(List<Tuple<string, string>> SessionTuple)
-        {
-            string UserType = GetTupleValue(SessionTuple, "UserType");
-            string KiosKID = GetTupleValue(SessionTuple, "ID");
-            return KiosKID;
-        }
-        private string GetTupleValue(List<Tuple<string, string>> SessionTuple, string Key)
-        {
-            string Value = "";
-            for (int dc = 0; dc < SessionTuple.Count; dc++)
-            {
-                if (SessionTuple[dc].Item1.ToUpper() == Key.ToUpper())
-                {
-                    Value = SessionTuple[dc].Item2;
-                    break;
-                }
-            }
-            return Value;
-        }
-        private void SendSMS(string MobileNo, string Message)
-        {
-           
-                 EMailSMS SendSMS = new EMailSMS();
-                 SendSMS.sendsms(MobileNo, Message, "NOTAPPLICABLE");
-        }
-        private void SendSMS(string MobileNo, string Message, string ServiceID, string ApplicationID, string ProfileID )
-        {
-
-            EMailSMS SendSMS = new EMailSMS();
-            SendSMS.sendsms(MobileNo, Message, ServiceID, ApplicationID, ProfileID);
-        }
-        private void SendMail(string MailID, string CCMailID,string BCCMailID, string Subject, string MailText, string ServiceID, string ApplicationID, string ProfileID)
-        {
-            try
-            {
-                if (MailID != "" && Subject != "" && MailText != "")
-                {
-                    CommonUtility.SendEmailWithAttachment(ServiceID, ApplicationID, ProfileID, MailID, CCMailID, BCCMailID, Subject, MailText, true, null);
-
-                }
-            }
-            catch (Exception e)
-            {
-            }
         }
         public string GetState()
         {
@@ -189,14 +133,6 @@ namespace CitizenPortal.Services
                 }
             }
             return new JavaScriptSerializer().Serialize(iData);
-        }
-        public class ServiceResult
-        {
-            public string AppID { get; set; } 
-            public string RefundID { get; set; }
-            public string Status { get; set; }
-            public int intStatus { get; set; }
-            public string EditAppID { get; set; } 
         }
     }
 }
