@@ -399,4 +399,713 @@ namespace CitizenPortalLib.DataStructs
         public string RefundAmount { get; set; }
         public string RecieptAmount { get; set; }
     }
+
+    public class CharacterCertificate_DT
+    {
+        public string ServiceID { get; set; }
+        public string ProfileID { get; set; }
+        public string CertificateType { get; set; }
+        public string ApplicantName { get; set; }
+        public string FatherName { get; set; }
+        public string MotherName { get; set; }
+        public string Gender { get; set; }
+        public string EduQualification { get; set; }
+        public string Purpose { get; set; }
+        public string PenaltyDesc { get; set; }
+        public string CourtPunishment { get; set; }
+        public string MobileNo { get; set; }
+        public string EmailID { get; set; }
+        public string AadhaarNo { get; set; }
+        public string Area { get; set; }
+        public string FullAddress1 { get; set; }
+        public string FullAddress2 { get; set; }
+        public string RoadStreetName { get; set; }
+        public string Landmark { get; set; }
+        public string Locality { get; set; }
+        public string State { get; set; }
+        public string District { get; set; }
+        public string Block { get; set; }
+        public string Panchayat { get; set; }
+        public string Pincode { get; set; }
+        public string Image { get; set; }
+        public string JSONData { get; set; }
+        public string CreatedBy { get; set; }
+        public string CreatedOn { get; set; }
+    }
+
+    public class ConstructionNoc_DT
+    {
+        public string ProfileID { get; set; }
+        public string ServiceID { get; set; }
+        public string ConstPurpose { get; set; }
+        public string ApplicantName { get; set; }
+        public string EmailID { get; set; }
+        public string MobileNo { get; set; }
+        public string AadhaarNo { get; set; }
+        public string Area { get; set; }
+        public string AerialDistance { get; set; }
+        public string FullConstDetail { get; set; }
+        public string FullAddressDetail { get; set; }
+        public string Cornor1Latd { get; set; }
+        public string Cornor1Long { get; set; }
+        public string Cornor2Latd { get; set; }
+        public string Cornor2Long { get; set; }
+        public string Cornor3Latd { get; set; }
+        public string Cornor3Long { get; set; }
+        public string Cornor4Latd { get; set; }
+        public string Cornor4Long { get; set; }
+        public string Image { get; set; }
+        public string Sign { get; set; }
+        public string JSONData { get; set; }
+        public string CreatedBy { get; set; }
+        public string LocationLand { get; set; }
+        public string District { get; set; }
+        public string Taluka { get; set; }
+        public string Block { get; set; }
+        public string Thana { get; set; }
+        public string GramPanchayat { get; set; }
+        public string Village { get; set; }
+        public string Circle { get; set; }
+        public string Division { get; set; }
+        public string Range { get; set; }
+        public string ThaneNo { get; set; }
+        public string Khata { get; set; }
+        public string Cornor1LatdMinute { get; set; }
+        public string Cornor1LongMinute { get; set; }
+        public string Cornor2LatdMinute { get; set; }
+        public string Cornor2LongMinute { get; set; }
+        public string Cornor3LatdMinute { get; set; }
+        public string Cornor3LongMinute { get; set; }
+        public string Cornor4LatdMinute { get; set; }
+        public string Cornor4LongMinute { get; set; }
+        public string Cornor1LatdSecond { get; set; }
+        public string Cornor1LongSecond { get; set; }
+        public string Cornor2LatdSecond { get; set; }
+        public string Cornor2LongSecond { get; set; }
+        public string Cornor3LatdSecond { get; set; }
+        public string Cornor3LongSecond { get; set; }
+        public string Cornor4LatdSecond { get; set; }
+        public string Cornor4LongSecond { get; set; }
+        public string FallsOutside { get; set; }
+        public string HaveNationalPark { get; set; }
+        public string WLSSituated { get; set; }
+        public string EcoSensitiveZone { get; set; }
+        public string OtherArea { get; set; }
+        public string CreatedOn { get; set; }
+    }
+
+    public class DeathCertificate_DT
+    {
+        public string ServiceID { get; set; }
+        public string ProfileID { get; set; }
+        public string RegType { get; set; }
+        public string DeceasedName { get; set; }
+        public string DeceasedFatherName { get; set; }
+        public string DeceasedMotherName { get; set; }
+        public string DateOfDead { get; set; }
+        public string DeceasedGender { get; set; }
+        public string DeceasedAadhaarNo { get; set; }
+        public string DeceasedReligion { get; set; }
+        public string DeceasedNationality { get; set; }
+        public string CauseOfDeath { get; set; }
+        public string DeathPlace { get; set; }
+        public string isSameAddress { get; set; }
+        public string DeathAddress { get; set; }
+        public string isDeathMedically { get; set; }
+        public string MedicalCare { get; set; }
+        public string DiseaseName { get; set; }
+        public string RealDeathCause { get; set; }
+        public string isaddicted { get; set; }
+        public string Description { get; set; }
+        public string Area { get; set; }
+        public string FullAddress1 { get; set; }
+        public string FullAddress2 { get; set; }
+        public string RoadStreetName { get; set; }
+        public string LandMark { get; set; }
+        public string Locality { get; set; }
+        public string State { get; set; }
+        public string District { get; set; }
+        public string Block { get; set; }
+        public string Panchayat { get; set; }
+        public string Pincode { get; set; }
+        public string ApplicantName { get; set; }
+        public string ApplicantMobileNo { get; set; }
+        public string ApplicantAddress { get; set; }
+        public string ApplicantPincode { get; set; }
+        public string Image { get; set; }
+        public string JSONData { get; set; }
+        public string CreatedBy { get; set; }
+        public string CreatedOn { get; set; }
+    }
+
+    public class DisabilityPension_DT
+    {
+        public string ServiceID { get; set; }
+        public string ProfileID { get; set; }
+        public string ApplicantName { get; set; }
+        public string FatherName { get; set; }
+        public string MotherName { get; set; }
+        public string DOB { get; set; }
+        public string Gender { get; set; }
+        public string AadhaarNo { get; set; }
+        public string Cast { get; set; }
+        public string SubCast { get; set; }
+        public string MobileNo { get; set; }
+        public string EmailID { get; set; }
+        public string DisablityType { get; set; }
+        public string DisablityPcent { get; set; }
+        public string YrsInUK { get; set; }
+        public string Area { get; set; }
+        public string FullAddress1 { get; set; }
+        public string FullAddress2 { get; set; }
+        public string RoadStreetName { get; set; }
+        public string LandMark { get; set; }
+        public string Locality { get; set; }
+        public string State { get; set; }
+        public string District { get; set; }
+        public string Block { get; set; }
+        public string Panchayat { get; set; }
+        public string PostOffice { get; set; }
+        public string PoliceStn { get; set; }
+        public string Pincode { get; set; }
+        public string isBooFamily { get; set; }
+        public string Income { get; set; }
+        public string isAssistance { get; set; }
+        public string ResidenceYrs { get; set; }
+        public string ResidenceType { get; set; }
+        public string BankPostOffice { get; set; }
+        public string BankBranch { get; set; }
+        public string AccountNo { get; set; }
+        public string IFSCode { get; set; }
+        public string JSONData { get; set; }
+        public string Image { get; set; }
+        public string CreatedBy { get; set; }
+        public string CreatedOn { get; set; }
+    }
+
+    public class DisasterCompensation_DT
+    {
+        public string ServiceID { get; set; }
+        public string ProfileID { get; set; }
+        public string ApplicantName { get; set; }
+        public string FatherName { get; set; }
+        public string DOB { get; set; }
+        public string Gender { get; set; }
+        public string AadhaarNo { get; set; }
+        public string MobileNo { get; set; }
+        public string EmailID { get; set; }
+        public string Area { get; set; }
+        public string FullAddress1 { get; set; }
+        public string FullAddress2 { get; set; }
+        public string RoadStreetName { get; set; }
+        public string LandMark { get; set; }
+        public string Locality { get; set; }
+        public string State { get; set; }
+        public string District { get; set; }
+        public string Block { get; set; }
+        public string Panchayat { get; set; }
+        public string Pincode { get; set; }
+        public string DisasterType { get; set; }
+        public string DisasterName { get; set; }
+        public string DisasterDate { get; set; }
+        public string NoOfPatient { get; set; }
+        public string DeathToll { get; set; }
+        public string AffectedArea { get; set; }
+        public string DamageRs { get; set; }
+        public string DamagePcent { get; set; }
+        public string JSONData { get; set; }
+        public string Image { get; set; }
+        public string CreatedBy { get; set; }
+        public string CreatedOn { get; set; }
+    }
+
+    public class DomicileForm_DT
+    {
+        public string AadhaarNumber { get; set; }
+        public string ApplicantName { get; set; }
+        public string FatherHusbandName { get; set; }
+        public string MotherName { get; set; }
+        public string Gender { get; set; }
+        public string DOB { get; set; }
+        public string BirthPlace { get; set; }
+        public string FatherBirthPlace { get; set; }
+        public string MobileNo { get; set; }
+        public string EmailID { get; set; }
+        public string ReasonForDomicile { get; set; }
+        public string AddressLine1 { get; set; }
+        public string AddressLine2 { get; set; }
+        public string StateName { get; set; }
+        public string DistrictName { get; set; }
+        public string SubDistrictName { get; set; }
+        public string GramPanchayatName { get; set; }
+        public string Pincode { get; set; }
+        public string IsResidentofUK { get; set; }
+        public string YearsInUK { get; set; }
+        public string HasMomDadProperty { get; set; }
+        public string DescribeProperty { get; set; }
+        public string DescribeValue { get; set; }
+        public string isParentEarningUK { get; set; }
+        public string IfNoDescribe { get; set; }
+        public string FromWhen { get; set; }
+        public string TypeOfBussiness { get; set; }
+        public string isParentWorkingGovt { get; set; }
+        public string IfYesDistrict { get; set; }
+        public string GovtDepartment { get; set; }
+        public string GovtPost { get; set; }
+        public string ProfileID { get; set; }
+        public DateTime CreatedOn { get; set; }
+        public string CreatedBy { get; set; }
+        public bool IsActive { get; set; }
+    }
+
+    public class FreedomFighterCertificate_DT
+    {
+        public string ServiceID { get; set; }
+        public string ProfileID { get; set; }
+        public string CertificateType { get; set; }
+        public string ApplicantName { get; set; }
+        public string DOB { get; set; }
+        public string FatherName { get; set; }
+        public string MotherName { get; set; }
+        public string Gender { get; set; }
+        public string MobileNo { get; set; }
+        public string AadhaarNo { get; set; }
+        public string FreedomFighterName { get; set; }
+        public string FreedomFighterFatherName { get; set; }
+        public string Area { get; set; }
+        public string FullAddress1 { get; set; }
+        public string FullAddress2 { get; set; }
+        public string RoadStreetName { get; set; }
+        public string Landmark { get; set; }
+        public string Locality { get; set; }
+        public string State { get; set; }
+        public string District { get; set; }
+        public string Block { get; set; }
+        public string Panchayat { get; set; }
+        public string Pincode { get; set; }
+        public string Image { get; set; }
+        public string JSONData { get; set; }
+        public string CreatedBy { get; set; }
+        public string CreatedOn { get; set; }
+    }
+
+    public class IncomeCertificate_DT
+    {
+        public string ServiceID { get; set; }
+        public string ProfileID { get; set; }
+        public string ApplicantName { get; set; }
+        public string FatherName { get; set; }
+        public string MotherName { get; set; }
+        public string Gender { get; set; }
+        public string AadhaarNo { get; set; }
+        public string Occupation { get; set; }
+        public string MobileNo { get; set; }
+        public string EmailID { get; set; }
+        public string Income { get; set; }
+        public string IncomeInWords { get; set; }
+        public string Area { get; set; }
+        public string FullAddress1 { get; set; }
+        public string FullAddress2 { get; set; }
+        public string RoadStreetName { get; set; }
+        public string Landmark { get; set; }
+        public string Locality { get; set; }
+        public string State { get; set; }
+        public string District { get; set; }
+        public string Block { get; set; }
+        public string Panchayat { get; set; }
+        public string Pincode { get; set; }
+        public string Image { get; set; }
+        public string JSONData { get; set; }
+        public string CreatedBy { get; set; }
+        public string CreatedOn { get; set; }
+    }
+
+    public class ResidentCertificate_DT
+    {
+        public string ServiceID { get; set; }
+        public string ProfileID { get; set; }
+        public string AppType { get; set; }
+        public string ApplicantName { get; set; }
+        public string FatherName { get; set; }
+        public string MotherName { get; set; }
+        public string DOB { get; set; }
+        public string Gender { get; set; }
+        public string FatherBirthCity { get; set; }
+        public string MobileNo { get; set; }
+        public string EmailID { get; set; }
+        public string AadhaarNo { get; set; }
+        public string UKinYear { get; set; }
+        public string UKinMonth { get; set; }
+        public string Area { get; set; }
+        public string Address1 { get; set; }
+        public string Address2 { get; set; }
+        public string State { get; set; }
+        public string District { get; set; }
+        public string Block { get; set; }
+        public string Panchayat { get; set; }
+        public string Pincode { get; set; }
+        public string Reason { get; set; }
+        public string RDistrict { get; set; }
+        public string RTehsil { get; set; }
+        public string PatwariArea { get; set; }
+        public string RGram { get; set; }
+        public string MunicipalityArea { get; set; }
+        public string ParentProperty { get; set; }
+        public string PropertyDate { get; set; }
+        public string PropertyDetail { get; set; }
+        public string ParentEarning { get; set; }
+        public string ParentLiving { get; set; }
+        public string LivingDate { get; set; }
+        public string ParentBusiness { get; set; }
+        public string GovtService { get; set; }
+        public string GovtDistrict { get; set; }
+        public string GovtDept { get; set; }
+        public string GovtPost { get; set; }
+        public string Image { get; set; }
+        public string JSONData { get; set; }
+        public string CreatedBy { get; set; }
+        public string CreatedOn { get; set; }
+    }
+
+    public class BirthCertificate_DT
+    {
+        public string ServiceID { get; set; }
+        public string ProfileID { get; set; }
+        public string RegType { get; set; }
+        public string ChildName { get; set; }
+        public string ChildDOB { get; set; }
+        public string ChildGender { get; set; }
+        public string ChildWeight { get; set; }
+        public string BirthPlace { get; set; }
+        public string ChildAadhaarNo { get; set; }
+        public string DeliveryType { get; set; }
+        public string DeliveryFacility { get; set; }
+        public string ApplicantName { get; set; }
+        public string ApplicantMobileNo { get; set; }
+        public string Religion { get; set; }
+        public string Nationality { get; set; }
+        public string FatherName { get; set; }
+        public string FatherEducation { get; set; }
+        public string FatherOccupation { get; set; }
+        public string MotherName { get; set; }
+        public string MotherMAge { get; set; }
+        public string MotherBAge { get; set; }
+        public string TotalChild { get; set; }
+        public string MotherEducation { get; set; }
+        public string MotherOccupation { get; set; }
+        public string ApplicantAddress { get; set; }
+        public string Area { get; set; }
+        public string FullAddress1 { get; set; }
+        public string FullAddress2 { get; set; }
+        public string RoadStreetName { get; set; }
+        public string LandMark { get; set; }
+        public string Locality { get; set; }
+        public string State { get; set; }
+        public string District { get; set; }
+        public string Block { get; set; }
+        public string Panchayat { get; set; }
+        public string Pincode { get; set; }
+        public string ApplicantPincode { get; set; }
+        public string Image { get; set; }
+        public string JSONData { get; set; }
+        public string CreatedBy { get; set; }
+        public string CreatedOn { get; set; }
+    }
+
+    public class CastCertificate_DT
+    {
+        public string ServiceID { get; set; }
+        public string ProfileID { get; set; }
+        public string ApplicantName { get; set; }
+        public string FatherName { get; set; }
+        public string MotherName { get; set; }
+        public string DOB { get; set; }
+        public string Gender { get; set; }
+        public string Religion { get; set; }
+        public string Cast { get; set; }
+        public string SubCast { get; set; }
+        public string MobileNo { get; set; }
+        public string EmailID { get; set; }
+        public string AadhaarNo { get; set; }
+        public string Area { get; set; }
+        public string FullAddress { get; set; }
+        public string State { get; set; }
+        public string District { get; set; }
+        public string Block { get; set; }
+        public string Panchayat { get; set; }
+        public string PatwariArea { get; set; }
+        public string MunicipalityArea { get; set; }
+        public string Pincode { get; set; }
+        public string Image { get; set; }
+        public string JSONData { get; set; }
+        public string CreatedBy { get; set; }
+        public string CreatedOn { get; set; }
+    }
+
+    public class Treefellingpermission_DT
+    {
+        public string ServiceID { get; set; }
+        public string ProfileID { get; set; }
+        public string FirmFullName { get; set; }
+        public string ApplicantName { get; set; }
+        public string AadhaarNo { get; set; }
+        public string FatherName { get; set; }
+        public string MotherName { get; set; }
+        public string Gender { get; set; }
+        public string IDProof { get; set; }
+        public string IDProofNo { get; set; }
+        public string Nationality { get; set; }
+        public string Mobileno { get; set; }
+        public string Landlineno { get; set; }
+        public string Emailid { get; set; }
+        public string GSTNoCompany { get; set; }
+        public string PortalAddress { get; set; }
+        public string LandType { get; set; }
+        public string Plotno { get; set; }
+        public string District { get; set; }
+        public string Taluka { get; set; }
+        public string Village { get; set; }
+        public string ChoukiName { get; set; }
+        public string Pincode { get; set; }
+        public string CircleName { get; set; }
+        public string DFO { get; set; }
+        public string ForestRangeName { get; set; }
+        public string LattituteDegree { get; set; }
+        public string LattituteMinute { get; set; }
+        public string LattituteSecond { get; set; }
+        public string LongitudeDegree { get; set; }
+        public string LongitudeMinute { get; set; }
+        public string LongitudeSecond { get; set; }
+        public string PremisesCateory { get; set; }
+        public string PremisesCatOthers { get; set; }
+        public string TreeFellingReason { get; set; }
+        public string GovForesrRecord { get; set; }
+        public string Exempted1976 { get; set; }
+        public string PremisesAreaHectere { get; set; }
+        public string ZoneinKm { get; set; }
+        public string TransitFrom { get; set; }
+        public string TransitTo { get; set; }
+        public string TransitVia { get; set; }
+        public string IsNonForestLand { get; set; }
+        public string IsSettingIndustry { get; set; }
+        public string IsSoughtPermisson { get; set; }
+        public string IsOwnershipCertificate { get; set; }
+        public string IsJoinOwnership { get; set; }
+        public string IsNOCJointOwner { get; set; }
+        public string IsSurveyMap { get; set; }
+        public string IsEnumerationlit { get; set; }
+        public string IsExemptedTPA1976 { get; set; }
+        public string TreeFelledNonExemptedXML { get; set; }
+        public string TreeFelledExemptedXML { get; set; }
+        public string Image { get; set; }
+        public string Sign { get; set; }
+        public string JSONData { get; set; }
+        public string CreatedBy { get; set; }
+        public string IsLocationMapAttach { get; set; }
+        public string OthercategoryReason { get; set; }
+        public string Division { get; set; }
+        public string CreatedOn { get; set; }
+        public string TreeFelledExempted { get; set; }
+        public string TreeFelledNonExempted { get; set; }
+    }
+
+    public class Contractor_DT
+    {
+        public string ServiceID { get; set; }
+        public string ProfileID { get; set; }
+        public string AppliedFor { get; set; }
+        public string RegAmount { get; set; }
+        public string PanCard { get; set; }
+        public string TinGstNo { get; set; }
+        public string FdrNscNo { get; set; }
+        public string OfficeNo { get; set; }
+        public string FirmRegDate { get; set; }
+        public string FirmType { get; set; }
+        public string FirmName { get; set; }
+        public string ApplicantName { get; set; }
+        public string AadhaarNo { get; set; }
+        public string Gender { get; set; }
+        public string Nationality { get; set; }
+        public string DOB { get; set; }
+        public string MobileNo { get; set; }
+        public string EmailId { get; set; }
+        public string FullAddress { get; set; }
+        public string State { get; set; }
+        public string District { get; set; }
+        public string Block { get; set; }
+        public string Panchayat { get; set; }
+        public string Pincode { get; set; }
+        public string Image { get; set; }
+        public string Sign { get; set; }
+        public string JSONData { get; set; }
+        public string PartnerDetailXML { get; set; }
+        public string HeirsDXML { get; set; }
+        public string CreatedBy { get; set; }
+        public string CreatedOn { get; set; }
+    }
+
+    public class DrugLicence_DT
+    {
+        public string ServiceID { get; set; }
+        public string ProfileID { get; set; }
+        public string LicenseType { get; set; }
+        public string ApplicantName { get; set; }
+        public string FirmName { get; set; }
+        public string LicenseNo { get; set; }
+        public string Gender { get; set; }
+        public string EmailID { get; set; }
+        public string OfficeNo { get; set; }
+        public string MobileNo { get; set; }
+        public string FullAddress { get; set; }
+        public string District { get; set; }
+        public string Block { get; set; }
+        public string Panchayat { get; set; }
+        public string Pincode { get; set; }
+        public string Image { get; set; }
+        public string Sign { get; set; }
+        public string PProduct { get; set; }
+        public string PComposition { get; set; }
+        public string PSubCategory { get; set; }
+        public string PUseInternal { get; set; }
+        public string PMUPreparation { get; set; }
+        public string PPreparation { get; set; }
+        public string PIndication { get; set; }
+        public string PExpiryDate { get; set; }
+        public string PackSize { get; set; }
+        public string YProduct { get; set; }
+        public string YComposition { get; set; }
+        public string YSubCategory { get; set; }
+        public string YUseInternal { get; set; }
+        public string txtYIndication { get; set; }
+        public string YPreparation { get; set; }
+        public string YPackSize { get; set; }
+        public string YDose { get; set; }
+        public string YPrecaution { get; set; }
+        public string BacterialCount { get; set; }
+        public string YestMould { get; set; }
+        public string Ecoli { get; set; }
+        public string Salminella { get; set; }
+        public string PAeruginosa { get; set; }
+        public string SAureus { get; set; }
+        public string PestsideGroup { get; set; }
+        public string HeavyMetals { get; set; }
+        public string Lead { get; set; }
+        public string Mercury { get; set; }
+        public string Arsenic { get; set; }
+        public string Cadmium { get; set; }
+        public string AflatoxinB1 { get; set; }
+        public string AflatoxinG1 { get; set; }
+        public string AflatoxinB2 { get; set; }
+        public string AflatoxinG2 { get; set; }
+        public string PatentXML { get; set; }
+        public string ClassicalXML { get; set; }
+        public string LabelNameXML { get; set; }
+        public string JSONData { get; set; }
+        public string CreatedBy { get; set; }
+        public string CreatedOn { get; set; }
+    }
+
+    public class DrugLoanLicence_DT
+    {
+        public string ServiceID { get; set; }
+        public string ProfileID { get; set; }
+        public string LicenseType { get; set; }
+        public string ApplicantName { get; set; }
+        public string FirmName { get; set; }
+        public string LicenseNo { get; set; }
+        public string Gender { get; set; }
+        public string EmailID { get; set; }
+        public string OfficeNo { get; set; }
+        public string MobileNo { get; set; }
+        public string FullAddress { get; set; }
+        public string District { get; set; }
+        public string Block { get; set; }
+        public string Panchayat { get; set; }
+        public string Pincode { get; set; }
+        public string Image { get; set; }
+        public string Sign { get; set; }
+        public string JSONData { get; set; }
+        public string CreatedBy { get; set; }
+        public string CreatedOn { get; set; }
+    }
+
+    public class SawMillForm_DT
+    {
+        public string ProfileID { get; set; }
+        public string ServiceID { get; set; }
+        public string RenewalType { get; set; }
+        public string IndustryType { get; set; }
+        public string IndustryName { get; set; }
+        public string ApplicationDate { get; set; }
+        public string TanPanNo { get; set; }
+        public string Latitude { get; set; }
+        public string Longitude { get; set; }
+        public string MDName { get; set; }
+        public string MDAadhaarNo { get; set; }
+        public string EstbDate { get; set; }
+        public string Image { get; set; }
+        public string Sign { get; set; }
+        public string RegNo { get; set; }
+        public string Address { get; set; }
+        public string Pincode { get; set; }
+        public string OfficeNo { get; set; }
+        public string IndustrialArea { get; set; }
+        public string MunicipalArea { get; set; }
+        public string MDMobileNo { get; set; }
+        public string SawDimension { get; set; }
+        public string MDEMailID { get; set; }
+        public string WoodType { get; set; }
+        public string WoodSpecies { get; set; }
+        public string WoodUsed { get; set; }
+        public string WoodSource { get; set; }
+        public string InstalledCapacity { get; set; }
+        public string EquipmentsUsed { get; set; }
+        public string PowerConsumption { get; set; }
+        public string SawType { get; set; }
+        public string Manufracture { get; set; }
+        public string WoodConsumption { get; set; }
+        public string BankName { get; set; }
+        public string AccountNo { get; set; }
+        public string IFSCCode { get; set; }
+        public string Place { get; set; }
+        public string BoardAgreement { get; set; }
+        public string ConcentEstablish { get; set; }
+        public string JSONData { get; set; }
+        public string CreatedBy { get; set; }
+        public string Circle { get; set; }
+        public string Division { get; set; }
+        public string Range { get; set; }
+        public string CreatedOn { get; set; }
+    }
+
+    public class SolvencyCertificate_DT
+    {
+        public string ServiceID { get; set; }
+        public string ProfileID { get; set; }
+        public string ApplicantName { get; set; }
+        public string FatherName { get; set; }
+        public string MotherName { get; set; }
+        public string Gender { get; set; }
+        public string AadhaarNo { get; set; }
+        public string MobileNo { get; set; }
+        public string DOB { get; set; }
+        public string EmailID { get; set; }
+        public string StatusPoint { get; set; }
+        public string StatusTerm { get; set; }
+        public string Area { get; set; }
+        public string FullAddress1 { get; set; }
+        public string FullAddress2 { get; set; }
+        public string RoadStreetName { get; set; }
+        public string Landmark { get; set; }
+        public string Locality { get; set; }
+        public string State { get; set; }
+        public string District { get; set; }
+        public string Block { get; set; }
+        public string Panchayat { get; set; }
+        public string Pincode { get; set; }
+        public string Image { get; set; }
+        public string JSONData { get; set; }
+        public string CreatedBy { get; set; }
+        public string CreatedOn { get; set; }
+    }
 }

@@ -64,5 +64,56 @@ namespace CitizenPortalLib.ServiceInterface
 
         [OperationContract]
         string GetVillage(string prefix, string SubDistrictCode);
+
+        [OperationContract]
+        string InsertCharacterCertificateData(CharacterCertificate_DT Data);
+
+        [OperationContract]
+        string InsertConstructionNocData(ConstructionNoc_DT Data);
+
+        [OperationContract]
+        string InsertDeathCertificateData(DeathCertificate_DT Data);
+
+        [OperationContract]
+        string InsertDisabilityPensionData(DisabilityPension_DT Data);
+
+        [OperationContract]
+        string InsertDisasterCompensationData(DisasterCompensation_DT Data);
+
+        [OperationContract]
+        string InsertDomicileData(DomicileForm_DT Data);
+
+        [OperationContract]
+        string InsertFreedomFighterData(FreedomFighterCertificate_DT Data);
+
+        [OperationContract]
+        string InsertIncomeCertificateData(IncomeCertificate_DT Data);
+
+        [OperationContract]
+        string InsertResidentCertificateData(ResidentCertificate_DT Data);
+
+        [OperationContract]
+        string InsertBirthCertificateData(BirthCertificate_DT Data);
+
+        [OperationContract]
+        string InsertCastCertificateData(CastCertificate_DT Data);
+
+        [OperationContract]
+        string InsertFellingPermissionData(Treefellingpermission_DT Data);
+
+        [OperationContract]
+        string InsertContractorData(Contractor_DT Data);
+
+        [OperationContract]
+        string InsertDrugData(DrugLicence_DT Data);
+
+        [OperationContract]
+        string InsertDrugLoanData(DrugLoanLicence_DT Data);
+
+        [OperationContract]
+        string InsertSawMillData(SawMillForm_DT Data);
+
+        [OperationContract]
+        string InsertSolvencyCertificateData(SolvencyCertificate_DT Data);
     }
 }

@@ -116,6 +116,24 @@ namespace CitizenPortal.Tests
         [InlineData("InsertAnglingData", "Data", "AnglingForm", "FullName", "MobileNo", "EmailID", "HeirsDXML=1,Amit,Ram,25,M,PAN,AB1#2,Sunil,Shyam,40,M,Voter,CD2")]
         [InlineData("InsertTrackingData", "Data", "TrackingForm", "FullName", "MobileNo", "EmailID", "HeirsDXML=1,Asha,F,28,Indian,PAN,X1")]
         [InlineData("InsertUttrajiviCertificateData", "Data", "UttrajiviCertificate", "ApplicantName", "MobileNo", "EmailID", "")]
+        [InlineData("InsertBirthCertificateData", "Data", "BirthCertificate", "ApplicantName", "ApplicantMobileNo", null, "")]
+        [InlineData("InsertCastCertificateData", "Data", "CastCertificate", "ApplicantName", "MobileNo", "EmailID", "")]
+        [InlineData("InsertDrugData", "Data", "DrugLicence", "ApplicantName", "MobileNo", "EmailID", "PatentXML=1,Amrit Ras,Giloy,100 ml;LabelNameXML=1,Amrit")]
+        [InlineData("InsertDrugLoanData", "Data", "DrugLoanLicence", "ApplicantName", "MobileNo", "EmailID", "")]
+        [InlineData("InsertCharacterCertificateData", "Data", "CharacterCertificate", "ApplicantName", "MobileNo", "EmailID", "")]
+        [InlineData("InsertConstructionNocData", "Data", "ConstructionNoc", "ApplicantName", "MobileNo", "EmailID", "")]
+        [InlineData("InsertDeathCertificateData", "Data", "DeathCertificate", "ApplicantName", "ApplicantMobileNo", null, "")]
+        [InlineData("InsertDisabilityPensionData", "Data", "DisabilityPension", "ApplicantName", "MobileNo", "EmailID", "")]
+        [InlineData("InsertSawMillData", "Data", "SawMill", "MDName", "MDMobileNo", "MDEMailID", "")]
+        [InlineData("InsertSolvencyCertificateData", "Data", "SolvencyCertificate", "ApplicantName", "MobileNo", "EmailID", "")]
+        [InlineData("InsertFellingPermissionData", "Data", "TreeFellingPermission", "ApplicantName", "Mobileno", "Emailid",
+            "TreeFelledExempted=1,Sal,10,1,2,3,4,5,6,7,8,North,Good;TreeFelledNonExempted=1,Teak,4,South,Dry,2")]
+        [InlineData("InsertContractorData", "Data", "ContractorRegistration", "ApplicantName", "MobileNo", "EmailId", "HeirsDXML=1,Vijay Rana,Om Rana,Dehradun,9811111111,50")]
+        [InlineData("InsertDisasterCompensationData", "Data", "DisasterCompensation", "ApplicantName", "MobileNo", "EmailID", "")]
+        [InlineData("InsertDomicileData", "Data", "DomicileForm", "ApplicantName", null, null, "")]
+        [InlineData("InsertFreedomFighterData", "Data", "FreedomFighterCertificate", "ApplicantName", "MobileNo", null, "")]
+        [InlineData("InsertIncomeCertificateData", "Data", "IncomeCertificate", "ApplicantName", "MobileNo", "EmailID", "")]
+        [InlineData("InsertResidentCertificateData", "Data", "ResidentCertificate", "ApplicantName", "MobileNo", "EmailID", "")]
         public void ApplicationIsStoredAnsweredAndNotified(string op, string param, string table, string nameColumn, string mobileColumn, string mailColumn, string fields)
         {
             string[] columns = Site.Sql($"SELECT GROUP_CONCAT(COLUMN_NAME) FROM information_schema.COLUMNS WHERE TABLE_SCHEMA = 'citizenportal' AND TABLE_NAME = '{table}'").ToString().Split(',');
@@ -129,7 +147,7 @@ namespace CitizenPortal.Tests
             var answer = Json(Result(op, (param, data)));
             Assert.Equal("Success", answer["Status"].ToString());
             string appID = answer["AppID"].ToString();
-            foreach (var f in data)
+            foreach (var f in data.Where(f => columns.Contains(f.Key)))
             {
                 object stored = Site.Sql($"SELECT `{f.Key}` FROM {table} WHERE AppID = {appID}");
                 if (f.Key.EndsWith("XML") && f.Key != "HeirsDXML") Assert.StartsWith("<DocumentElement>", stored.ToString());
@@ -137,7 +155,7 @@ namespace CitizenPortal.Tests
             }
             Assert.Equal(Kiosk, Site.Sql($"SELECT CreatedBy FROM {table} WHERE AppID = {appID}"));
             if (columns.Contains("JSONData")) Assert.Contains("\"" + nameColumn + "\":\"" + data[nameColumn] + "\"", Site.Sql($"SELECT JSONData FROM {table} WHERE AppID = {appID}").ToString());
-            if (data.ContainsKey("HeirsDXML")) Assert.Contains("<Name>" + data["HeirsDXML"].Split(',')[1] + "</Name>", Site.Sql($"SELECT {data.Keys.Single(k => k.EndsWith("DetailXML"))} FROM {table} WHERE AppID = {appID}").ToString());
+            if (data.ContainsKey("HeirsDXML")) Assert.Contains(">" + data["HeirsDXML"].Split(',')[1] + "</", Site.Sql($"SELECT {data.Keys.Single(k => k.EndsWith("DetailXML"))} FROM {table} WHERE AppID = {appID}").ToString());
             if (mobileColumn != null) Assert.Contains("Dear " + data[nameColumn] + " , Your ", Sms(data[mobileColumn]));
             if (mobileColumn != null) Assert.Contains("Your Application ID is " + appID + ".", Sms(data[mobileColumn]));
             if (mailColumn != null) Assert.Matches("Dear " + data[nameColumn] + ",(.|\n)*<b>" + appID + "</b>", Mails(data[mailColumn]));

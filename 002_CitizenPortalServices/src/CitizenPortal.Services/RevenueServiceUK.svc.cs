@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.ServiceModel.Activation;
 using CitizenPortalLib.BLL;
 using CitizenPortalLib.DataStructs;
-using Utility;
 using System.Net.Mail;
 using System.ServiceModel;
 using System.Data;
@@ -14,9 +13,6 @@ using CitizenPortalLib;
 
 namespace CitizenPortal.Services
 {
-    [AspNetCompatibilityRequirements(RequirementsMode = AspNetCompatibilityRequirementsMode.Required)]
-    [ServiceBehavior(InstanceContextMode = InstanceContextMode.PerSession, ConcurrencyMode = ConcurrencyMode.Multiple)]
-    [GlobalErrorBehavior(typeof(GlobalErrorHandler))]
     public partial class RevenueServiceUK : CitizenPortalLib.ServiceInterface.IRevenueServiceUK
     {
         // Submit ServiceProvider Birth Certificate Application Data while ServiceProvider SignIn.

@@ -29,6 +29,26 @@ namespace CitizenPortal.Services
             return GetDetailXML("TBTrackerDetailXML", Data, "SNO", "Name", "Gender", "Age", "Nationality", "IDProof", "IDProofDetail");
         }
 
+        private string GetPartnerDetailXML(string Data)
+        {
+            return GetDetailXML("TBPartnerDetailXML", Data, "SNO", "PartnerName", "FatherName", "Address", "MobileNo", "Share");
+        }
+
+        private string GetPatentXML(string Data)
+        {
+            return GetDetailXML("TBPatentXML", Data, "SNO", "ProductName", "Composition", "PackSize");
+        }
+
+        private string GetClassicalXML(string Data)
+        {
+            return GetDetailXML("TBClassicalXML", Data, "SNO", "ProductName", "Reference", "PackSize");
+        }
+
+        private string GetLabelXML(string Data)
+        {
+            return GetDetailXML("TBLabelXML", Data, "SNO", "LabelName");
+        }
+
         /// <summary>The rows of Data (split on '#', their fields on ',') as the XML of a DataTable of the given name and
         /// columns, as GetTreeFelledExemptedXML writes it.</summary>
         private static string GetDetailXML(string TableName, string Data, params string[] Columns)

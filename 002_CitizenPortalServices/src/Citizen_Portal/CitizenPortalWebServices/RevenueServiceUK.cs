@@ -3,15 +3,11 @@ using System.Collections.Generic;
 using System.Data;
 using System.ServiceModel;
 using System.ServiceModel.Activation;
-using CitizenPortal.Job;
 using CitizenPortalLib.BLL;
 using CitizenPortalLib.DataStructs;
 using CitizenPortalLib.ServiceInterface;
 using System.Web.Script.Serialization;
-using static CitizenPortal.Job.CaptchaGenerator;
 using System.Xml.Serialization;
-using CitizenPortalLib.WebServices;
-using System.Net.Http;
 using Newtonsoft.Json.Linq;
 
 namespace CitizenPortal.Services

@@ -2,7 +2,6 @@ using CitizenPortalLib;
 using CitizenPortalLib.BLL;
 using CitizenPortalLib.DataStructs;
 using CitizenPortalLib.ServiceInterface;
-using CitizenPortalLib.Services;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -7,7 +7,6 @@ using System.ServiceModel.Activation;
 using System.Web;
 using System.Web.Script.Serialization;
 using CitizenPortalLib.BLL;
-using CitizenPortalLib.CommonLib;
 using CitizenPortalLib.DataStructs;
 using CitizenPortalLib.ServiceInterface;
 namespace CitizenPortal.Services

@@ -1,7 +1,6 @@
 using CitizenPortalLib.BLL;
 using CitizenPortalLib.DataStructs;
 using CitizenPortalLib.ServiceInterface;
-using CitizenPortalLib.Utilities;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -16,7 +16,6 @@ using System.ServiceModel.Activation;
 
 using System.ServiceModel.Web;
 
-using CitizenPortalLib.Resources;
 using CitizenPortalLib.DAL;
 
 
