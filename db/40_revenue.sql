@@ -1,15 +1,11 @@
 -- RevenueServiceUK: its masters (states, Uttarakhand districts, blocks, panchayats, villages, forest divisions, services),
 -- the tables of its applications (the column list of each operation) and their procedures.
 
-CREATE TABLE IF NOT EXISTS StateMaster (
-  StateCode VARCHAR(10) PRIMARY KEY,
-  StateName VARCHAR(100) NOT NULL
-);
 INSERT IGNORE INTO StateMaster (StateCode, StateName) VALUES
   ('01', 'Jammu and Kashmir'), ('05', 'Uttarakhand'), ('07', 'Delhi'), ('09', 'Uttar Pradesh');
 
 INSERT INTO DistrictMaster (DistrictCode, DistrictName, StateCode, RegionCode) VALUES
-  ('060', 'Dehradun', '05', '0'), ('066', 'Nainital', '05', '0'), ('068', 'Haridwar', '05', '0');
+  ('060', 'Dehradun', '05', 'UK'), ('066', 'Nainital', '05', 'UK'), ('068', 'Haridwar', '05', 'UK');
 
 CREATE TABLE UKBlockMaster (
   BlockCode VARCHAR(10) PRIMARY KEY,

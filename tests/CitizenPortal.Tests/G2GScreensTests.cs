@@ -3,10 +3,12 @@ using Xunit;
 
 namespace CitizenPortal.Tests
 {
-    public class G2GScreensTests
+    public class G2GScreensTests : System.IDisposable
     {
-        static string Grievance(int dept, int status, string name, string createdOn = "2026-11-20") =>
-            Site.Sql($"INSERT INTO GrievanceDetails (Department, ApplicantName, MobileNo, GrievanceDetail, Status, CreatedOn) VALUES ({dept}, '{name}', '9000000001', 'Road repair', {status}, '{createdOn}'); SELECT LAST_INSERT_ID()").ToString();
+        static string Grievance(int dept, int status, string name, string createdOn = "1999-11-20") =>
+            Site.Sql($"INSERT INTO GrievanceDetails (Department, ApplicantName, MobileNo, GrievanceDetail, Status, CreatedOn, CreatedBy) VALUES ({dept}, '{name}', '9000000001', 'Road repair', {status}, '{createdOn}', 'G2GTest'); SELECT LAST_INSERT_ID()").ToString();
+
+        public void Dispose() => Site.Sql("DELETE FROM GrievanceDetails WHERE CreatedBy = 'G2GTest'");
 
         [Fact]
         public void DCSubUserListsDepartmentsAndSearchesTheirSubUsers()
@@ -57,19 +59,17 @@ namespace CitizenPortal.Tests
         [Fact]
         public void DeptSummaryCountsByDepartmentAndFiltersByDatesAndDepartment()
         {
-            Site.Sql("DELETE FROM GrievanceDetails WHERE Department IN (5, 6)");
             string pending = Grievance(5, 1, "Summary Pending"), disposed = Grievance(5, 4, "Summary Disposed");
-            Grievance(6, 5, "Summary Rejected", "2025-01-10");
+            Grievance(6, 5, "Summary Rejected", "1998-01-10");
             var site = new Site().SignIn("Clerk");
             site.Get("/WebApp/G2G/DeptSummary.aspx");
             Assert.Contains("<option value=\"5\">Power Development Department</option>", site.Html);
-            Assert.Contains("<td>Power Development Department</td><td>2</td><td>1</td><td>1</td><td>0</td>", site.Html);
             Assert.Contains("<td>Rural Development Department</td>", site.Html);
 
-            site.Post("/WebApp/G2G/DeptSummary.aspx", new Dictionary<string, string> { ["txtFromDate"] = "2026-11-01", ["txtToDate"] = "2026-11-30", ["ddlDepartment"] = "-Select-", ["btnSearch"] = "Search" });
-            Assert.Contains("<td>Power Development Department</td>", site.Html);
+            site.Post("/WebApp/G2G/DeptSummary.aspx", new Dictionary<string, string> { ["txtFromDate"] = "1999-11-01", ["txtToDate"] = "1999-11-30", ["ddlDepartment"] = "-Select-", ["btnSearch"] = "Search" });
+            Assert.Contains("<td>Power Development Department</td><td>2</td><td>1</td><td>1</td><td>0</td>", site.Html);
             Assert.DoesNotContain("<td>Rural Development Department</td>", site.Html);
-            site.Post("/WebApp/G2G/DeptSummary.aspx", new Dictionary<string, string> { ["txtFromDate"] = "", ["txtToDate"] = "", ["ddlDepartment"] = "6", ["btnSearch"] = "Search" });
+            site.Post("/WebApp/G2G/DeptSummary.aspx", new Dictionary<string, string> { ["txtFromDate"] = "1998-01-01", ["txtToDate"] = "1998-12-31", ["ddlDepartment"] = "6", ["btnSearch"] = "Search" });
             Assert.Contains("<td>Rural Development Department</td>", site.Html);
             Assert.DoesNotContain("<td>Power Development Department</td>", site.Html);
 
