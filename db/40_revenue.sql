@@ -203,16 +203,6 @@ BEGIN
   WHERE s.AppID = AppID AND UID IN (s.VendeeAadhaarUIDNumber, s.VendorAadhaarUIDNumber);
 END //
 
-CREATE PROCEDURE GetKioskStateSP()
-BEGIN
-  SELECT StateCode, StateName FROM StateMaster ORDER BY StateName;
-END //
-
-CREATE PROCEDURE GetUKDistrictSP(IN StateCode VARCHAR(10))
-BEGIN
-  SELECT d.DistrictCode, d.DistrictName FROM DistrictMaster d WHERE d.StateCode = StateCode ORDER BY d.DistrictName;
-END //
-
 CREATE PROCEDURE GetUKBlockSP(IN DistrictCode VARCHAR(10))
 BEGIN
   SELECT b.BlockCode, b.BlockName FROM UKBlockMaster b WHERE b.DistrictCode = DistrictCode ORDER BY b.BlockName;

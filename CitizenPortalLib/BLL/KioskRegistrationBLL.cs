@@ -12,7 +12,7 @@ namespace CitizenPortalLib.BLL
 
         public DataTable GetState()
         {
-            return DBHelper.ExecuteDataTable("GetKioskStateSP");
+            return DBHelper.ExecuteDataTable("GetStateSP");
         }
 
         /// <summary>The services whose name contains SvcName.</summary>

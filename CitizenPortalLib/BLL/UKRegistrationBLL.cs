@@ -7,7 +7,7 @@ namespace CitizenPortalLib.BLL
     {
         public DataTable GetUKDistrict(string StateCode)
         {
-            return DBHelper.ExecuteDataTable("GetUKDistrictSP", "@StateCode", StateCode);
+            return DBHelper.ExecuteDataTable("GetDistrictSP", "@StateCode", StateCode);
         }
 
         public DataTable GetUKBlock(string DistrictCode)
