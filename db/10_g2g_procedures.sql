@@ -107,26 +107,27 @@ BEGIN
   SELECT DeptID, DepartmentName FROM DepartmentMaster ORDER BY DepartmentName;
 END //
 
--- The DC sub-users of a department.
+-- The sub-users of the DC of a district (DeptID: the district code).
 CREATE PROCEDURE GetDC_SubUserDataSP(IN DeptID VARCHAR(50))
 BEGIN
   SELECT u.UserID AS `Login ID`, CONCAT(u.FirstName, ' ', u.LastName) AS `Name`, d.DepartmentName AS `Department`,
          dm.DistrictName AS `District`, u.Email
-  FROM G2GUsers u JOIN DepartmentMaster d ON d.DeptID = u.Department LEFT JOIN DistrictMaster dm ON dm.DistrictCode = u.DistrictCode
-  WHERE u.Role = 'DCSubUser' AND CAST(u.Department AS CHAR) = DeptID;
+  FROM G2GUsers u LEFT JOIN DepartmentMaster d ON d.DeptID = u.Department LEFT JOIN DistrictMaster dm ON dm.DistrictCode = u.DistrictCode
+  WHERE u.Role = 'DCSubUser' AND u.DistrictCode = DeptID;
 END //
 
--- The departments, then the user's region.
+-- The DCs, one per J&K district (DeptID: the district code), then the user's region.
 CREATE PROCEDURE BindDept_DCUserSP(IN LoginID VARCHAR(50))
 BEGIN
-  SELECT DeptID, DepartmentName FROM DepartmentMaster ORDER BY DepartmentName;
+  SELECT d.DistrictCode AS DeptID, CONCAT('DC ', d.DistrictName) AS DepartmentName FROM DistrictMaster d
+  WHERE d.StateCode = '01' ORDER BY d.DistrictName;
   SELECT IFNULL((SELECT u.RegionCode FROM G2GUsers u WHERE u.UserID = LoginID), '0') AS RegionCode;
 END //
 
 CREATE PROCEDURE GetJKDistrictSP(IN RegionCode VARCHAR(10))
 BEGIN
   SELECT d.DistrictCode AS DISTRICTCODE, d.DistrictName AS DISTRICTNAME FROM DistrictMaster d
-  WHERE IFNULL(RegionCode, '') = '' OR d.RegionCode = RegionCode ORDER BY d.DistrictName;
+  WHERE d.StateCode = '01' AND (IFNULL(RegionCode, '') = '' OR d.RegionCode = RegionCode) ORDER BY d.DistrictName;
 END //
 
 DELIMITER ;

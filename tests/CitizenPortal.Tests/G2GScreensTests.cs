@@ -8,18 +8,22 @@ namespace CitizenPortal.Tests
         static string Grievance(int dept, int status, string name, string createdOn = "1999-11-20") =>
             Site.Sql($"INSERT INTO GrievanceDetails (Department, ApplicantName, MobileNo, GrievanceDetail, Status, CreatedOn, CreatedBy) VALUES ({dept}, '{name}', '9000000001', 'Road repair', {status}, '{createdOn}', 'G2GTest'); SELECT LAST_INSERT_ID()").ToString();
 
-        public void Dispose() => Site.Sql("DELETE FROM GrievanceDetails WHERE CreatedBy = 'G2GTest'");
+        public void Dispose() => Site.Sql("DELETE FROM GrievanceDetails WHERE CreatedBy = 'G2GTest'; DELETE FROM G2GUsers WHERE UserID = 'DCSubKathua'");
 
         [Fact]
-        public void DCSubUserListsDepartmentsAndSearchesTheirSubUsers()
+        public void DCSubUserListsTheDCsAndSearchesTheSubUsersOfTheDCsDistrict()
         {
+            Site.Sql("INSERT INTO G2GUsers (UserID, Username, FirstName, LastName, Role, Department, DistrictCode) " +
+                "VALUES ('DCSubKathua', 'DCSubKathua', 'Tehsildar', 'Kathua', 'DCSubUser', 4, '2')");
             var site = new Site().SignIn("DCSubJammu");
-            Assert.Contains("\"DepartmentName\": \"Revenue Department\"", site.PageMethod("/WebApp/G2G/DCSubUser.aspx/GetDept_DCUser", "{}"));
+            string dcs = site.PageMethod("/WebApp/G2G/DCSubUser.aspx/GetDept_DCUser", "{}");
+            Assert.Contains("\"DeptID\": \"2\",\n    \"DepartmentName\": \"DC Kathua\"", dcs);
+            Assert.DoesNotContain("Dehradun", dcs);
             site.Get("/WebApp/G2G/DCSubUser.aspx");
-            site.Post("/WebApp/G2G/DCSubUser.aspx", new Dictionary<string, string> { ["ddlDepartment"] = "1", ["btnSearchRec"] = "Search" });
-            Assert.Contains("<td>DCSubJammu</td>", site.Html);
-            Assert.DoesNotContain("No Data Found", site.Html);
             site.Post("/WebApp/G2G/DCSubUser.aspx", new Dictionary<string, string> { ["ddlDepartment"] = "2", ["btnSearchRec"] = "Search" });
+            Assert.Contains("<td>DCSubKathua</td>", site.Html);
+            Assert.DoesNotContain("DCSubJammu", site.Html);
+            site.Post("/WebApp/G2G/DCSubUser.aspx", new Dictionary<string, string> { ["ddlDepartment"] = "3", ["btnSearchRec"] = "Search" });
             Assert.Contains("alert('No Data Found As Per Search Filters.');", site.Html);
         }
 
@@ -66,10 +70,10 @@ namespace CitizenPortal.Tests
             Assert.Contains("<option value=\"5\">Power Development Department</option>", site.Html);
             Assert.Contains("<td>Rural Development Department</td>", site.Html);
 
-            site.Post("/WebApp/G2G/DeptSummary.aspx", new Dictionary<string, string> { ["txtFromDate"] = "1999-11-01", ["txtToDate"] = "1999-11-30", ["ddlDepartment"] = "-Select-", ["btnSearch"] = "Search" });
+            site.Post("/WebApp/G2G/DeptSummary.aspx", new Dictionary<string, string> { ["txtFromDate"] = "01/11/1999", ["txtToDate"] = "30/11/1999", ["ddlDepartment"] = "-Select-", ["btnSearch"] = "Search" });
             Assert.Contains("<td>Power Development Department</td><td>2</td><td>1</td><td>1</td><td>0</td>", site.Html);
             Assert.DoesNotContain("<td>Rural Development Department</td>", site.Html);
-            site.Post("/WebApp/G2G/DeptSummary.aspx", new Dictionary<string, string> { ["txtFromDate"] = "1998-01-01", ["txtToDate"] = "1998-12-31", ["ddlDepartment"] = "6", ["btnSearch"] = "Search" });
+            site.Post("/WebApp/G2G/DeptSummary.aspx", new Dictionary<string, string> { ["txtFromDate"] = "01/01/1998", ["txtToDate"] = "31/12/1998", ["ddlDepartment"] = "6", ["btnSearch"] = "Search" });
             Assert.Contains("<td>Rural Development Department</td>", site.Html);
             Assert.DoesNotContain("<td>Power Development Department</td>", site.Html);
 

@@ -46,7 +46,7 @@ namespace CitizenPortal.Tests
 
         static Dictionary<string, string> Filled(string mobile) => new Dictionary<string, string>
         {
-            ["ddlGrievancetype"] = "1", ["ddlDeptType"] = "2", ["ddlCitizenType"] = "Resident", ["ddlCountry"] = "88", ["txtAppName"] = "Asha Devi", ["txtMobileNo"] = mobile, ["ddlGender"] = "Female",
+            ["ddlGrievancetype"] = "3", ["ddlDeptType"] = "2", ["ddlCitizenType"] = "Resident", ["ddlCountry"] = "88", ["txtAppName"] = "Asha Devi", ["txtMobileNo"] = mobile, ["ddlGender"] = "Female",
             ["txtAddressLine1"] = "House 12, Gandhi Nagar", ["ddlDistrict"] = "2",
             ["Earlier"] = "rbtnNo", ["txtGrievance"] = "Ration card not issued for six months", ["txtToDate"] = "34", ["btnSubmit"] = "Submit"
         };
@@ -103,7 +103,8 @@ namespace CitizenPortal.Tests
             byte[] pdf = Encoding.ASCII.GetBytes("%PDF-1.4\n1 0 obj << >> endobj\n%%EOF\n");
             string appId = Submit(site, fields, "ration card.pdf", pdf);
             Assert.Contains("Your Grievance ID is " + appId, site.Html);
-            Assert.Equal("Asha Devi|" + mobile + "|Asha Devi|2|1|No", Stored(appId, "ApplicantName, MobileNo, CreatedBy, DistrictCode, Region, LodgedEarlier"));
+            Assert.Equal("Asha Devi|" + mobile + "|Asha Devi|2|1|No|2|3", Stored(appId, "ApplicantName, MobileNo, CreatedBy, DistrictCode, Region, LodgedEarlier, Department, GrievanceType"));
+            Assert.Contains("\"Application ID\": " + appId + ",", new Site().SignIn("DeptUser2").PageMethod("/WebApp/G2G/G2GDeptDashboard.aspx/GetDataFromDB", "{}"));
             string link = Stored(appId, "UploadedFile");
             Assert.StartsWith("/GrievanceUpload/" + mobile + "_", link);
             Assert.Equal(pdf, site.Client.GetByteArrayAsync(Site.Web + link).Result);
@@ -116,6 +117,7 @@ namespace CitizenPortal.Tests
             var site = new Site().SignIn("CALLEXECUTIVE1");
             site.Get(Form);
             Assert.DoesNotContain("txtMobNo", site.Html);
+            Assert.Contains("<option value=\"2\">DC Kathua</option>", site.Html);
             PickJammu(site);
             string mobile = NewMobile();
             var cases = new Dictionary<string, string[]>
@@ -158,7 +160,7 @@ namespace CitizenPortal.Tests
             site.Get(Form);
             Assert.DoesNotContain("txtMobNo", site.Html);
             Assert.Contains("<select name=\"ddlDC\" id=\"ddlDC\" class=\"aspNetDisabled\">", site.Html);
-            Assert.Contains("<option selected=\"selected\" value=\"1\">Revenue Department</option>", site.Html);
+            Assert.Contains("<option selected=\"selected\" value=\"1\">DC Jammu</option>", site.Html);
             Assert.Contains("<option selected=\"selected\" value=\"1\">Jammu</option>", site.Html);
             Assert.DoesNotContain(">Kashmir<", site.Html);
 

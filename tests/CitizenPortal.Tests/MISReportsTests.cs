@@ -35,6 +35,7 @@ namespace CitizenPortal.Tests
             Assert.Contains("<option value=\"0\">-Select-</option><option value=\"1\">Grievance Register</option><option value=\"2\">Department-wise Grievance Status</option>", site.Html);
             Assert.Contains("<option value=\"0\">-All-</option>", site.Html);
             Assert.Contains("<option value=\"4\">Srinagar</option>", site.Html);
+            Assert.DoesNotContain("Dehradun", site.Html);
             site.SignIn("DeptUser1").Get(Page);
             Assert.Contains("<option value=\"2\">Department-wise Grievance Status</option>", site.Html);
             Assert.DoesNotContain("Grievance Register", site.Html);
@@ -43,15 +44,15 @@ namespace CitizenPortal.Tests
         [Fact]
         public void GridReportShowsTheGrievancesOfTheRangeNarrowedByItsFilter()
         {
-            var html = Show("1", "2011-02-01", "2011-02-28");
+            var html = Show("1", "01/02/2011", "28/02/2011");
             Assert.Contains("<span id=\"lblTitle\">Grievance Register</span>", html);
             Assert.Contains("<td>MIS Alpha</td><td>Revenue Department</td><td>Jammu</td><td>Grievance Submitted</td>", html);
             Assert.Contains("<td>MIS Gamma</td>", html);
             Assert.DoesNotContain("MIS Delta", html);
-            Assert.Contains("value=\"2011-02-28\"", html);
+            Assert.Contains("value=\"28/02/2011\"", html);
 
             Site.Sql("INSERT INTO ReportFilterTb (UserID, MenuID, ReportID, FilterCondition) VALUES ('', '', 1, 'Status = ''Grievance Disposed''')");
-            html = Show("1", "2011-02-01", "2011-02-28");
+            html = Show("1", "01/02/2011", "28/02/2011");
             Assert.Contains("<td>MIS Beta</td>", html);
             Assert.DoesNotContain("MIS Alpha", html);
         }
@@ -59,22 +60,22 @@ namespace CitizenPortal.Tests
         [Fact]
         public void ChartReportCountsEachDepartmentsGrievancesOfTheRangeAndDistrict()
         {
-            var html = Show("2", "2011-02-01", "2011-02-28");
+            var html = Show("2", "01/02/2011", "28/02/2011");
             Assert.Contains("<span id=\"lblTitle\">Department-wise Grievance Status</span>", html);
             Assert.Contains("<tr><td>Health Department</td><td style=\"width:100%\"><div style=\"width:50%; background:#4472c4\">&nbsp;</div></td><td>1</td></tr>" +
                 "<tr><td>Revenue Department</td><td style=\"width:100%\"><div style=\"width:100%; background:#4472c4\">&nbsp;</div></td><td>2</td></tr>", html);
             Assert.Contains("<td>Revenue Department</td><td>1</td><td>0</td><td>0</td><td>1</td><td>0</td><td>2</td>", html);
 
-            html = Show("2", "2011-02-01", "2011-02-28", "1");
+            html = Show("2", "01/02/2011", "28/02/2011", "1");
             Assert.Contains("<td>Revenue Department</td><td>1</td><td>0</td><td>0</td><td>0</td><td>0</td><td>1</td>", html);
             Assert.Contains("<td>Health Department</td><td>0</td><td>0</td><td>0</td><td>0</td><td>1</td><td>1</td>", html);
         }
 
         [Theory]
-        [InlineData("0", "2011-02-01", "2011-02-28", "Please Select Report to continue!")]
-        [InlineData("1", "", "2011-02-28", "Please Enter From Date!")]
-        [InlineData("1", "2011-02-01", "", "Please Enter To Date!")]
-        [InlineData("1", "2011-03-01", "2011-02-28", "From date must be less than equal to ToDate!")]
+        [InlineData("0", "01/02/2011", "28/02/2011", "Please Select Report to continue!")]
+        [InlineData("1", "", "28/02/2011", "Please Enter From Date!")]
+        [InlineData("1", "01/02/2011", "", "Please Enter To Date!")]
+        [InlineData("1", "01/03/2011", "28/02/2011", "From date must be less than equal to ToDate!")]
         public void EachCheckGivesItsAlertAndNoReport(string report, string from, string to, string alert)
         {
             var html = Show(report, from, to);

@@ -6,12 +6,12 @@
     <form id="form1" runat="server">
         <asp:ScriptManager ID="ScriptManager1" runat="server" />
         <h2>DC Sub Users</h2>
-        Department <select id="ddlDepartment" runat="server"></select>
+        DC <select id="ddlDepartment" runat="server"></select>
         <asp:Button ID="btnSearchRec" runat="server" Text="Search" OnClick="btnSearchRec_Click" />
         <asp:GridView ID="DataResult" runat="server" />
     </form>
     <script>
-        // Fills the department list from the page method GetDept_DCUser.
+        // Fills the DC list from the page method GetDept_DCUser.
         var xhr = new XMLHttpRequest();
         xhr.open('POST', 'DCSubUser.aspx/GetDept_DCUser');
         xhr.setRequestHeader('Content-Type', 'application/json; charset=utf-8');

@@ -254,7 +254,9 @@ namespace CitizenPortal.WebApp.Kiosk.Grievance
             {
                 str1 = "Yes";
             }
-            string[] ColumnsToBeSelected = new string[] { "ApplicantName",
+            string[] ColumnsToBeSelected = new string[] { "Department",
+                                                          "GrievanceType",
+                                                          "ApplicantName",
                                                           "Gender",
                                                           "MobileNo",
                                                           "EmailID",
@@ -283,6 +285,8 @@ namespace CitizenPortal.WebApp.Kiosk.Grievance
 
             };
             Grievance_DT objGeriv = new Grievance_DT();
+            objGeriv.Department = ddlDeptType.SelectedValue;
+            objGeriv.GrievanceType = ddlGrievancetype.SelectedValue;
             objGeriv.CitizenType = ddlCitizenType.SelectedItem.ToString();
             objGeriv.ApplicantName = txtAppName.Text.ToString();
             objGeriv.Gender = ddlGender.SelectedItem.ToString();
