@@ -58,7 +58,7 @@ CREATE TABLE TrackingForm (
   AppID BIGINT PRIMARY KEY,
   ServiceID TEXT, Division TEXT, Area TEXT, FromDate TEXT, ToDate TEXT, FullName TEXT, FatherSpouseName TEXT,
   Gender TEXT, Age TEXT, MobileNo TEXT, EmergencyNo TEXT, IDProof TEXT, IDProofDetail TEXT, Nationality TEXT,
-  EmailID TEXT, TrackingFee TEXT, JSONData TEXT, CreatedBy TEXT, TrackerDetailXML TEXT, HeirsDXML TEXT, TOCode TEXT,
+  EmailID TEXT, TrackingFee TEXT, JSONData LONGTEXT, CreatedBy TEXT, TrackerDetailXML TEXT, HeirsDXML TEXT, TOCode TEXT,
   CircleCode TEXT, RangeCode TEXT, FDivisioncode TEXT
 );
 
@@ -76,7 +76,7 @@ CREATE TABLE UttrajiviCertificate (
   RoadStreetName TEXT, Landmark TEXT, Locality TEXT, State TEXT, District TEXT, Block TEXT, Panchayat TEXT,
   Pincode TEXT, DeceasedName TEXT, DeceasedFatherName TEXT, PlaceOfDeath TEXT, DeceasedGender TEXT, CreatedBy TEXT,
   DeceasedDeathDate TEXT, DeceasedMobileNo TEXT, DeceasedArea TEXT, DeceasedState TEXT, DeceasedDistrict TEXT,
-  DeceasedBlock TEXT, DeceasedPanchayat TEXT, DeceasedPincode TEXT, Image TEXT, JSONData TEXT
+  DeceasedBlock TEXT, DeceasedPanchayat TEXT, DeceasedPincode TEXT, Image LONGTEXT, JSONData LONGTEXT
 );
 
 CREATE TABLE SaleOfHouse (
@@ -121,7 +121,7 @@ CREATE TABLE AnglingForm (
   AppID BIGINT PRIMARY KEY,
   ProfileID TEXT, ServiceID TEXT, Division TEXT, Area TEXT, FromDate TEXT, ToDate TEXT, FullName TEXT,
   FatherSpouseName TEXT, Gender TEXT, DOB TEXT, Age TEXT, MobileNo TEXT, EmergencyNo TEXT, IDProof TEXT,
-  IDProofDetail TEXT, NoOfRods TEXT, Nationality TEXT, EmailID TEXT, AnglingFee TEXT, JSONData TEXT, CreatedBy TEXT,
+  IDProofDetail TEXT, NoOfRods TEXT, Nationality TEXT, EmailID TEXT, AnglingFee TEXT, JSONData LONGTEXT, CreatedBy TEXT,
   HeirsDXML TEXT, TrackerDetailXML TEXT, CircleCode TEXT, RangeCode TEXT, FDivisioncode TEXT
 );
 

@@ -5,7 +5,7 @@ CREATE TABLE CharacterCertificate (
   ServiceID TEXT, ProfileID TEXT, CertificateType TEXT, ApplicantName TEXT, FatherName TEXT, MotherName TEXT,
   Gender TEXT, EduQualification TEXT, Purpose TEXT, PenaltyDesc TEXT, CourtPunishment TEXT, MobileNo TEXT, EmailID TEXT,
   AadhaarNo TEXT, Area TEXT, FullAddress1 TEXT, FullAddress2 TEXT, RoadStreetName TEXT, Landmark TEXT, Locality TEXT,
-  State TEXT, District TEXT, Block TEXT, Panchayat TEXT, Pincode TEXT, Image TEXT, JSONData TEXT, CreatedBy TEXT
+  State TEXT, District TEXT, Block TEXT, Panchayat TEXT, Pincode TEXT, Image LONGTEXT, JSONData LONGTEXT, CreatedBy TEXT
 );
 
 CREATE TABLE ConstructionNoc (
@@ -13,7 +13,7 @@ CREATE TABLE ConstructionNoc (
   ProfileID TEXT, ServiceID TEXT, ConstPurpose TEXT, ApplicantName TEXT, EmailID TEXT, MobileNo TEXT, AadhaarNo TEXT,
   Area TEXT, AerialDistance TEXT, FullConstDetail TEXT, FullAddressDetail TEXT, Cornor1Latd TEXT, Cornor1Long TEXT,
   Cornor2Latd TEXT, Cornor2Long TEXT, Cornor3Latd TEXT, Cornor3Long TEXT, Cornor4Latd TEXT, Cornor4Long TEXT,
-  Image TEXT, Sign TEXT, JSONData TEXT, CreatedBy TEXT, LocationLand TEXT, District TEXT, Taluka TEXT, Block TEXT,
+  Image LONGTEXT, Sign LONGTEXT, JSONData LONGTEXT, CreatedBy TEXT, LocationLand TEXT, District TEXT, Taluka TEXT, Block TEXT,
   Thana TEXT, GramPanchayat TEXT, Village TEXT, Circle TEXT, Division TEXT, `Range` TEXT, ThaneNo TEXT, Khata TEXT,
   Cornor1LatdMinute TEXT, Cornor1LongMinute TEXT, Cornor2LatdMinute TEXT, Cornor2LongMinute TEXT,
   Cornor3LatdMinute TEXT, Cornor3LongMinute TEXT, Cornor4LatdMinute TEXT, Cornor4LongMinute TEXT,
@@ -30,7 +30,7 @@ CREATE TABLE DeathCertificate (
   DiseaseName TEXT, RealDeathCause TEXT, isaddicted TEXT, Description TEXT, Area TEXT, FullAddress1 TEXT,
   FullAddress2 TEXT, RoadStreetName TEXT, LandMark TEXT, Locality TEXT, State TEXT, District TEXT, Block TEXT,
   Panchayat TEXT, Pincode TEXT, ApplicantName TEXT, ApplicantMobileNo TEXT, ApplicantAddress TEXT,
-  ApplicantPincode TEXT, Image TEXT, JSONData TEXT, CreatedBy TEXT
+  ApplicantPincode TEXT, Image LONGTEXT, JSONData LONGTEXT, CreatedBy TEXT
 );
 
 CREATE TABLE DisabilityPension (
@@ -40,7 +40,7 @@ CREATE TABLE DisabilityPension (
   YrsInUK TEXT, Area TEXT, FullAddress1 TEXT, FullAddress2 TEXT, RoadStreetName TEXT, LandMark TEXT, Locality TEXT,
   State TEXT, District TEXT, Block TEXT, Panchayat TEXT, PostOffice TEXT, PoliceStn TEXT, Pincode TEXT,
   isBooFamily TEXT, Income TEXT, isAssistance TEXT, ResidenceYrs TEXT, ResidenceType TEXT, BankPostOffice TEXT,
-  BankBranch TEXT, AccountNo TEXT, IFSCode TEXT, JSONData TEXT, Image TEXT, CreatedBy TEXT
+  BankBranch TEXT, AccountNo TEXT, IFSCode TEXT, JSONData LONGTEXT, Image LONGTEXT, CreatedBy TEXT
 );
 
 CREATE TABLE DisasterCompensation (
@@ -49,7 +49,7 @@ CREATE TABLE DisasterCompensation (
   MobileNo TEXT, EmailID TEXT, Area TEXT, FullAddress1 TEXT, FullAddress2 TEXT, RoadStreetName TEXT, LandMark TEXT,
   Locality TEXT, State TEXT, District TEXT, Block TEXT, Panchayat TEXT, Pincode TEXT, DisasterType TEXT,
   DisasterName TEXT, DisasterDate TEXT, NoOfPatient TEXT, DeathToll TEXT, AffectedArea TEXT, DamageRs TEXT,
-  DamagePcent TEXT, JSONData TEXT, Image TEXT, CreatedBy TEXT
+  DamagePcent TEXT, JSONData LONGTEXT, Image LONGTEXT, CreatedBy TEXT
 );
 
 CREATE TABLE DomicileForm (
@@ -67,7 +67,7 @@ CREATE TABLE FreedomFighterCertificate (
   ServiceID TEXT, ProfileID TEXT, CertificateType TEXT, ApplicantName TEXT, DOB TEXT, FatherName TEXT, MotherName TEXT,
   Gender TEXT, MobileNo TEXT, AadhaarNo TEXT, FreedomFighterName TEXT, FreedomFighterFatherName TEXT, Area TEXT,
   FullAddress1 TEXT, FullAddress2 TEXT, RoadStreetName TEXT, Landmark TEXT, Locality TEXT, State TEXT, District TEXT,
-  Block TEXT, Panchayat TEXT, Pincode TEXT, Image TEXT, JSONData TEXT, CreatedBy TEXT
+  Block TEXT, Panchayat TEXT, Pincode TEXT, Image LONGTEXT, JSONData LONGTEXT, CreatedBy TEXT
 );
 
 CREATE TABLE IncomeCertificate (
@@ -75,7 +75,7 @@ CREATE TABLE IncomeCertificate (
   ServiceID TEXT, ProfileID TEXT, ApplicantName TEXT, FatherName TEXT, MotherName TEXT, Gender TEXT, AadhaarNo TEXT,
   Occupation TEXT, MobileNo TEXT, EmailID TEXT, Income TEXT, IncomeInWords TEXT, Area TEXT, FullAddress1 TEXT,
   FullAddress2 TEXT, RoadStreetName TEXT, Landmark TEXT, Locality TEXT, State TEXT, District TEXT, Block TEXT,
-  Panchayat TEXT, Pincode TEXT, Image TEXT, JSONData TEXT, CreatedBy TEXT
+  Panchayat TEXT, Pincode TEXT, Image LONGTEXT, JSONData LONGTEXT, CreatedBy TEXT
 );
 
 CREATE TABLE ResidentCertificate (
@@ -85,7 +85,7 @@ CREATE TABLE ResidentCertificate (
   Area TEXT, Address1 TEXT, Address2 TEXT, State TEXT, District TEXT, Block TEXT, Panchayat TEXT, Pincode TEXT,
   Reason TEXT, RDistrict TEXT, RTehsil TEXT, PatwariArea TEXT, RGram TEXT, MunicipalityArea TEXT, ParentProperty TEXT,
   PropertyDate TEXT, PropertyDetail TEXT, ParentEarning TEXT, ParentLiving TEXT, LivingDate TEXT, ParentBusiness TEXT,
-  GovtService TEXT, GovtDistrict TEXT, GovtDept TEXT, GovtPost TEXT, Image TEXT, JSONData TEXT, CreatedBy TEXT
+  GovtService TEXT, GovtDistrict TEXT, GovtDept TEXT, GovtPost TEXT, Image LONGTEXT, JSONData LONGTEXT, CreatedBy TEXT
 );
 
 CREATE TABLE BirthCertificate (
@@ -95,8 +95,8 @@ CREATE TABLE BirthCertificate (
   ApplicantMobileNo TEXT, Religion TEXT, Nationality TEXT, FatherName TEXT, FatherEducation TEXT, FatherOccupation TEXT,
   MotherName TEXT, MotherMAge TEXT, MotherBAge TEXT, TotalChild TEXT, MotherEducation TEXT, MotherOccupation TEXT,
   ApplicantAddress TEXT, Area TEXT, FullAddress1 TEXT, FullAddress2 TEXT, RoadStreetName TEXT, LandMark TEXT,
-  Locality TEXT, State TEXT, District TEXT, Block TEXT, Panchayat TEXT, Pincode TEXT, ApplicantPincode TEXT, Image TEXT,
-  JSONData TEXT, CreatedBy TEXT
+  Locality TEXT, State TEXT, District TEXT, Block TEXT, Panchayat TEXT, Pincode TEXT, ApplicantPincode TEXT, Image LONGTEXT,
+  JSONData LONGTEXT, CreatedBy TEXT
 );
 
 CREATE TABLE CastCertificate (
@@ -104,7 +104,7 @@ CREATE TABLE CastCertificate (
   ServiceID TEXT, ProfileID TEXT, ApplicantName TEXT, FatherName TEXT, MotherName TEXT, DOB TEXT, Gender TEXT,
   Religion TEXT, Cast TEXT, SubCast TEXT, MobileNo TEXT, EmailID TEXT, AadhaarNo TEXT, Area TEXT, FullAddress TEXT,
   State TEXT, District TEXT, Block TEXT, Panchayat TEXT, PatwariArea TEXT, MunicipalityArea TEXT, Pincode TEXT,
-  Image TEXT, JSONData TEXT, CreatedBy TEXT
+  Image LONGTEXT, JSONData LONGTEXT, CreatedBy TEXT
 );
 
 CREATE TABLE TreeFellingPermission (
@@ -118,7 +118,7 @@ CREATE TABLE TreeFellingPermission (
   PremisesAreaHectere TEXT, ZoneinKm TEXT, TransitFrom TEXT, TransitTo TEXT, TransitVia TEXT, IsNonForestLand TEXT,
   IsSettingIndustry TEXT, IsSoughtPermisson TEXT, IsOwnershipCertificate TEXT, IsJoinOwnership TEXT,
   IsNOCJointOwner TEXT, IsSurveyMap TEXT, IsEnumerationlit TEXT, IsExemptedTPA1976 TEXT, TreeFelledNonExemptedXML TEXT,
-  TreeFelledExemptedXML TEXT, Image TEXT, Sign TEXT, JSONData TEXT, CreatedBy TEXT, IsLocationMapAttach TEXT,
+  TreeFelledExemptedXML TEXT, Image LONGTEXT, Sign LONGTEXT, JSONData LONGTEXT, CreatedBy TEXT, IsLocationMapAttach TEXT,
   OthercategoryReason TEXT, Division TEXT
 );
 
@@ -127,7 +127,7 @@ CREATE TABLE ContractorRegistration (
   ServiceID TEXT, ProfileID TEXT, AppliedFor TEXT, RegAmount TEXT, PanCard TEXT, TinGstNo TEXT, FdrNscNo TEXT,
   OfficeNo TEXT, FirmRegDate TEXT, FirmType TEXT, FirmName TEXT, ApplicantName TEXT, AadhaarNo TEXT, Gender TEXT,
   Nationality TEXT, DOB TEXT, MobileNo TEXT, EmailId TEXT, FullAddress TEXT, State TEXT, District TEXT, Block TEXT,
-  Panchayat TEXT, Pincode TEXT, Image TEXT, Sign TEXT, JSONData TEXT, PartnerDetailXML TEXT, HeirsDXML TEXT,
+  Panchayat TEXT, Pincode TEXT, Image LONGTEXT, Sign LONGTEXT, JSONData LONGTEXT, PartnerDetailXML TEXT, HeirsDXML TEXT,
   CreatedBy TEXT
 );
 
@@ -135,31 +135,31 @@ CREATE TABLE DrugLicence (
   AppID BIGINT PRIMARY KEY,
   ServiceID TEXT, ProfileID TEXT, LicenseType TEXT, ApplicantName TEXT, FirmName TEXT, LicenseNo TEXT, Gender TEXT,
   EmailID TEXT, OfficeNo TEXT, MobileNo TEXT, FullAddress TEXT, District TEXT, Block TEXT, Panchayat TEXT, Pincode TEXT,
-  Image TEXT, Sign TEXT, PProduct TEXT, PComposition TEXT, PSubCategory TEXT, PUseInternal TEXT, PMUPreparation TEXT,
+  Image LONGTEXT, Sign LONGTEXT, PProduct TEXT, PComposition TEXT, PSubCategory TEXT, PUseInternal TEXT, PMUPreparation TEXT,
   PPreparation TEXT, PIndication TEXT, PExpiryDate TEXT, PackSize TEXT, YProduct TEXT, YComposition TEXT,
   YSubCategory TEXT, YUseInternal TEXT, txtYIndication TEXT, YPreparation TEXT, YPackSize TEXT, YDose TEXT,
   YPrecaution TEXT, BacterialCount TEXT, YestMould TEXT, Ecoli TEXT, Salminella TEXT, PAeruginosa TEXT, SAureus TEXT,
   PestsideGroup TEXT, HeavyMetals TEXT, Lead TEXT, Mercury TEXT, Arsenic TEXT, Cadmium TEXT, AflatoxinB1 TEXT,
   AflatoxinG1 TEXT, AflatoxinB2 TEXT, AflatoxinG2 TEXT, PatentXML TEXT, ClassicalXML TEXT, LabelNameXML TEXT,
-  JSONData TEXT, CreatedBy TEXT
+  JSONData LONGTEXT, CreatedBy TEXT
 );
 
 CREATE TABLE DrugLoanLicence (
   AppID BIGINT PRIMARY KEY,
   ServiceID TEXT, ProfileID TEXT, LicenseType TEXT, ApplicantName TEXT, FirmName TEXT, LicenseNo TEXT, Gender TEXT,
   EmailID TEXT, OfficeNo TEXT, MobileNo TEXT, FullAddress TEXT, District TEXT, Block TEXT, Panchayat TEXT, Pincode TEXT,
-  Image TEXT, Sign TEXT, JSONData TEXT, CreatedBy TEXT
+  Image LONGTEXT, Sign LONGTEXT, JSONData LONGTEXT, CreatedBy TEXT
 );
 
 CREATE TABLE SawMill (
   AppID BIGINT PRIMARY KEY,
   ProfileID TEXT, ServiceID TEXT, RenewalType TEXT, IndustryType TEXT, IndustryName TEXT, ApplicationDate TEXT,
-  TanPanNo TEXT, Latitude TEXT, Longitude TEXT, MDName TEXT, MDAadhaarNo TEXT, EstbDate TEXT, Image TEXT, Sign TEXT,
+  TanPanNo TEXT, Latitude TEXT, Longitude TEXT, MDName TEXT, MDAadhaarNo TEXT, EstbDate TEXT, Image LONGTEXT, Sign LONGTEXT,
   RegNo TEXT, Address TEXT, Pincode TEXT, OfficeNo TEXT, IndustrialArea TEXT, MunicipalArea TEXT, MDMobileNo TEXT,
   SawDimension TEXT, MDEMailID TEXT, WoodType TEXT, WoodSpecies TEXT, WoodUsed TEXT, WoodSource TEXT,
   InstalledCapacity TEXT, EquipmentsUsed TEXT, PowerConsumption TEXT, SawType TEXT, Manufracture TEXT,
   WoodConsumption TEXT, BankName TEXT, AccountNo TEXT, IFSCCode TEXT, Place TEXT, BoardAgreement TEXT,
-  ConcentEstablish TEXT, JSONData TEXT, CreatedBy TEXT, Circle TEXT, Division TEXT, `Range` TEXT
+  ConcentEstablish TEXT, JSONData LONGTEXT, CreatedBy TEXT, Circle TEXT, Division TEXT, `Range` TEXT
 );
 
 CREATE TABLE SolvencyCertificate (
@@ -167,6 +167,6 @@ CREATE TABLE SolvencyCertificate (
   ServiceID TEXT, ProfileID TEXT, ApplicantName TEXT, FatherName TEXT, MotherName TEXT, Gender TEXT, AadhaarNo TEXT,
   MobileNo TEXT, DOB TEXT, EmailID TEXT, StatusPoint TEXT, StatusTerm TEXT, Area TEXT, FullAddress1 TEXT,
   FullAddress2 TEXT, RoadStreetName TEXT, Landmark TEXT, Locality TEXT, State TEXT, District TEXT, Block TEXT,
-  Panchayat TEXT, Pincode TEXT, Image TEXT, JSONData TEXT, CreatedBy TEXT
+  Panchayat TEXT, Pincode TEXT, Image LONGTEXT, JSONData LONGTEXT, CreatedBy TEXT
 );
 

@@ -1,9 +1,11 @@
 using System;
 using System.Collections.ObjectModel;
 using System.ServiceModel;
+using System.ServiceModel.Activation;
 using System.ServiceModel.Channels;
 using System.ServiceModel.Description;
 using System.ServiceModel.Dispatcher;
+using System.Web.Compilation;
 using log4net;
 
 namespace CitizenPortalLib
@@ -34,6 +36,22 @@ namespace CitizenPortalLib
 
         public void Validate(ServiceDescription description, ServiceHostBase host)
         {
+        }
+    }
+
+    /// <summary>The services' host factory (Factory in their .svc): Mono's ServiceHost takes only ServiceBehaviorAttribute from the
+    /// service class, so this adds its GlobalErrorBehavior.</summary>
+    public class GlobalErrorServiceHostFactory : ServiceHostFactory
+    {
+        public override ServiceHostBase CreateServiceHost(string constructorString, Uri[] baseAddresses)
+        {
+            Type serviceType = BuildManager.GetType(constructorString, true);
+            ServiceHost host = new ServiceHost(serviceType, baseAddresses);
+            foreach (GlobalErrorBehaviorAttribute behavior in serviceType.GetCustomAttributes(typeof(GlobalErrorBehaviorAttribute), true))
+            {
+                host.Description.Behaviors.Add(behavior);
+            }
+            return host;
         }
     }
 

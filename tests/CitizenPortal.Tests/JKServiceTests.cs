@@ -1,3 +1,4 @@
+using System.IO;
 using System.Linq;
 using System.Net.Http;
 using System.Text;
@@ -49,6 +50,19 @@ namespace CitizenPortal.Tests
             Assert.Equal("3|2|Ravi Kumar|" + mobile + "|kiosk1", Site.Sql("SELECT CONCAT_WS('|', GrievanceType, Department, ApplicantName, MobileNo, CreatedBy) FROM GrievanceDetails WHERE AppID = " + appId));
             Assert.Contains("\"GrievanceDetail\":\"No doctor at the health centre\"", (string)Site.Sql("SELECT JSONData FROM GrievanceDetails WHERE AppID = " + appId));
             Assert.Contains("Your Grievance ID is " + appId + ".", GrievanceFormTests.LastSms(mobile));
+        }
+
+        [Fact]
+        public void AFaultLeavesItsExceptionInTheServicesLog()
+        {
+            string log = Path.Combine(Site.ServicesAppData, "services.log");
+            long before = File.Exists(log) ? new FileInfo(log).Length : 0;
+            Assert.Throws<System.InvalidOperationException>(() => Call("InsertGrievanceData", ""));  // a fault: no result
+            using (var reader = new StreamReader(new FileStream(log, FileMode.Open, FileAccess.Read, FileShare.ReadWrite)))
+            {
+                reader.BaseStream.Seek(before, SeekOrigin.Begin);
+                Assert.Contains("System.NullReferenceException", reader.ReadToEnd());
+            }
         }
     }
 }

@@ -43,9 +43,7 @@ namespace CitizenPortal.Tests
         /// <summary>The mails written to the given address (the services' pickup folder).</summary>
         static string Mails(string to)
         {
-            var dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
-            while (!Directory.Exists(Path.Combine(dir.FullName, "002_CitizenPortalServices"))) dir = dir.Parent;
-            string mail = Path.Combine(dir.FullName, "002_CitizenPortalServices/site/App_Data/Mail");
+            string mail = Path.Combine(Site.ServicesAppData, "Mail");
             return string.Concat(Directory.GetFiles(mail, "*.eml").Select(File.ReadAllText).Where(m => m.Contains("To: " + to)));
         }
 
@@ -141,6 +139,7 @@ namespace CitizenPortal.Tests
             string run = Rnd.Next(100000, 999999).ToString();
             var data = columns.Where(c => !setByService.Contains(c, StringComparer.OrdinalIgnoreCase)).ToDictionary(c => c, c => c + " " + run);
             foreach (var f in fields.Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries)) data[f.Split('=')[0]] = f.Substring(f.IndexOf('=') + 1);
+            foreach (string photo in new[] { "Image", "Sign" }.Where(data.ContainsKey)) data[photo] = Convert.ToBase64String(new byte[98000]);  // ~130 KB, as a passport photo
             if (mobileColumn != null) data[mobileColumn] = "98" + Rnd.Next(10000000, 99999999);
             if (mailColumn != null) data[mailColumn] = table + run + "@example.org";
 

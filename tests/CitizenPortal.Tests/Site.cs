@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Http;
@@ -17,6 +18,17 @@ namespace CitizenPortal.Tests
         public static readonly string Web = "http://127.0.0.1:" + (8080 + Offset);
         public static readonly string Services = "http://127.0.0.1:" + (8081 + Offset);
         public static readonly string Stubs = "http://127.0.0.1:" + (8082 + Offset);
+
+        /// <summary>The services' App_Data folder (their mail pickup folder and log).</summary>
+        public static string ServicesAppData
+        {
+            get
+            {
+                var dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
+                while (!Directory.Exists(Path.Combine(dir.FullName, "002_CitizenPortalServices"))) dir = dir.Parent;
+                return Path.Combine(dir.FullName, "002_CitizenPortalServices/site/App_Data");
+            }
+        }
 
         public readonly HttpClient Client;
         public HttpResponseMessage Last;
