@@ -1,14 +1,5 @@
 -- The LTG dashboard and the department age-pendency report (G2GDashboardBLL.GetDeptData).
 
--- The grievance types (the grievance form may create the same master).
-CREATE TABLE IF NOT EXISTS GrievanceTypeMaster (
-  GrievanceID INT PRIMARY KEY,
-  GrievanceName VARCHAR(200) NOT NULL
-);
-
-INSERT IGNORE INTO GrievanceTypeMaster (GrievanceID, GrievanceName) VALUES
-  (1, 'Service Delivery'), (2, 'Corruption'), (3, 'Delay in Work'), (4, 'Misconduct of Officials'), (5, 'Others');
-
 DELIMITER //
 
 -- The dashboard figures of the flag, from the stored grievances (created between FromDate and ToDate when given);

@@ -6,10 +6,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.IO;
-using System.IO.Compression;
 using System.Linq;
-using System.Security;
-using System.Text;
 using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
@@ -101,39 +98,12 @@ namespace DevExpress.Web
         protected override void RaisePostBackEvent(string eventArgument) => CustomCallback?.Invoke(this, new ASPxGridViewCustomCallbackEventArgs(eventArgument));
     }
 
-    /// <summary>Writes the rows shown by the grid named GridViewID.</summary>
+    /// <summary>The grid exporter: only the members MISReports.ExportReportData names (nothing calls it); it writes nothing.</summary>
     public class ASPxGridViewExporter : Control
     {
-        public string GridViewID { get; set; }
+        public void WriteCsv(Stream stream) { }
 
-        IEnumerable<string[]> Rows()
-        {
-            GridView grid = (GridView)NamingContainer.FindControl(GridViewID);
-            return new[] { grid.HeaderRow }.Concat(grid.Rows.Cast<GridViewRow>()).Where(r => r != null)
-                .Select(r => r.Cells.Cast<TableCell>().Select(c => HttpUtility.HtmlDecode(c.Text)).ToArray());
-        }
-
-        public void WriteCsv(Stream stream)
-        {
-            byte[] csv = Encoding.UTF8.GetBytes(string.Concat(Rows().Select(r => string.Join(",", r.Select(c => "\"" + c.Replace("\"", "\"\"") + "\"")) + "\r\n")));
-            stream.Write(csv, 0, csv.Length);
-        }
-
-        public void WriteXlsx(Stream stream)
-        {
-            const string rel = "http://schemas.openxmlformats.org/officeDocument/2006/relationships", ct = "application/vnd.openxmlformats-officedocument.spreadsheetml.";
-            using (ZipArchive zip = new ZipArchive(stream, ZipArchiveMode.Create, true))
-            {
-                Action<string, string> part = (name, xml) => { using (StreamWriter w = new StreamWriter(zip.CreateEntry(name).Open())) w.Write("<?xml version=\"1.0\" encoding=\"UTF-8\"?>" + xml); };
-                part("[Content_Types].xml", "<Types xmlns=\"http://schemas.openxmlformats.org/package/2006/content-types\"><Default Extension=\"rels\" ContentType=\"application/vnd.openxmlformats-package.relationships+xml\"/><Default Extension=\"xml\" ContentType=\"application/xml\"/>"
-                    + "<Override PartName=\"/xl/workbook.xml\" ContentType=\"" + ct + "sheet.main+xml\"/><Override PartName=\"/xl/worksheets/sheet1.xml\" ContentType=\"" + ct + "worksheet+xml\"/></Types>");
-                part("_rels/.rels", "<Relationships xmlns=\"http://schemas.openxmlformats.org/package/2006/relationships\"><Relationship Id=\"r1\" Type=\"" + rel + "/officeDocument\" Target=\"xl/workbook.xml\"/></Relationships>");
-                part("xl/_rels/workbook.xml.rels", "<Relationships xmlns=\"http://schemas.openxmlformats.org/package/2006/relationships\"><Relationship Id=\"r1\" Type=\"" + rel + "/worksheet\" Target=\"worksheets/sheet1.xml\"/></Relationships>");
-                part("xl/workbook.xml", "<workbook xmlns=\"http://schemas.openxmlformats.org/spreadsheetml/2006/main\" xmlns:r=\"" + rel + "\"><sheets><sheet name=\"Sheet1\" sheetId=\"1\" r:id=\"r1\"/></sheets></workbook>");
-                part("xl/worksheets/sheet1.xml", "<worksheet xmlns=\"http://schemas.openxmlformats.org/spreadsheetml/2006/main\"><sheetData>"
-                    + string.Concat(Rows().Select(r => "<row>" + string.Concat(r.Select(c => "<c t=\"inlineStr\"><is><t>" + SecurityElement.Escape(c) + "</t></is></c>")) + "</row>")) + "</sheetData></worksheet>");
-            }
-        }
+        public void WriteXlsx(Stream stream) { }
     }
 }
 
