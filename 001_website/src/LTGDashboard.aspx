@@ -36,6 +36,22 @@
             <h3>Bottom 5 Performing Districts</h3>
             <asp:GridView ID="BT5PD" runat="server" ShowFooter="true" OnPreRender="BT5PD_PreRender" />
         </div>
+        <div id="Charts"></div>
     </form>
+    <script>
+        // Each chart's data under its heading, as a table of labels and values (YearWiseGrievances: a column for each series).
+        ['YearReport', 'YearWiseGrievances', 'PieChart1', 'PieChart2', 'PieChart3', 'PieChart4', 'BCGOPieChart', 'OverAllGrievances'].forEach(function (method) {
+            var chart = document.getElementById('Charts').appendChild(document.createElement('div'));
+            GetChartData(method, function (d) {
+                var html = '<h3>' + method + '</h3><table id="' + method + '">';
+                if (typeof d === 'string') JSON.parse(d).forEach(function (p) { html += '<tr><td>' + p.name + '</td><td>' + p.y + '</td></tr>'; });
+                else {
+                    html += '<tr><th></th><th>' + d.series.map(function (s) { return s.name; }).join('</th><th>') + '</th></tr>';
+                    d.xAxis.categories.forEach(function (c, i) { html += '<tr><td>' + c + '</td><td>' + d.series.map(function (s) { return s.data[i]; }).join('</td><td>') + '</td></tr>'; });
+                }
+                chart.innerHTML = html + '</table>';
+            });
+        });
+    </script>
 </body>
 </html>

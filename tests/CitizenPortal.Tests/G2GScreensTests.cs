@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using OpenQA.Selenium;
 using Xunit;
 
 namespace CitizenPortal.Tests
@@ -77,9 +78,13 @@ namespace CitizenPortal.Tests
             Assert.Contains("<td>Rural Development Department</td>", site.Html);
             Assert.DoesNotContain("<td>Power Development Department</td>", site.Html);
 
-            string rows = site.PageMethod("/WebApp/G2G/DeptSummary.aspx/GetData", "{\"Dept\":\"5\",\"Status\":\"Disposed\"}");
-            Assert.Contains("\"AppID\": " + disposed, rows);
-            Assert.DoesNotContain("\"AppID\": " + pending, rows);
+            using (var browser = Site.Browser("Clerk"))  // its home page: the summary; a click on a count opens its grievances
+            {
+                browser.FindElement(By.XPath("//table[@id='grdView']//tr[td[2]='Power Development Department']/td[4]")).Click();
+                string rows = browser.FindElement(By.CssSelector("#tblDetail tr")).FindElement(By.XPath("..")).Text;
+                Assert.Contains(pending + " Summary Pending", rows);
+                Assert.DoesNotContain("Summary Disposed", rows);
+            }
         }
 
         [Fact]

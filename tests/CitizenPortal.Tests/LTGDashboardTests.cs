@@ -1,6 +1,7 @@
 using System.Linq;
 using System.Text.RegularExpressions;
 using Newtonsoft.Json.Linq;
+using OpenQA.Selenium;
 using Xunit;
 
 namespace CitizenPortal.Tests
@@ -91,6 +92,31 @@ INSERT INTO GrievanceDetails (Department, DistrictCode, GrievanceType, Status, C
             var type2 = (string)Site.Sql("SELECT GrievanceName FROM GrievanceTypeMaster WHERE GrievanceID = 2");
             Assert.True((double)JArray.Parse(site.PageMethod(Page + "/OverAllGrievances", "{}")).Single(d => (string)d["name"] == type2)["y"] >= 191);
             Assert.InRange(JArray.Parse(site.PageMethod(Page + "/BCGOPieChart", "{}")).Sum(d => (double)d["y"]), 99.9, 100.1);
+        }
+
+        [Fact]
+        public void DashboardShowsTheEightChartsAndTheyFollowNewGrievances()
+        {
+            string[] charts = { "YearReport", "YearWiseGrievances", "PieChart1", "PieChart2", "PieChart3", "PieChart4", "BCGOPieChart", "OverAllGrievances" };
+            using (var browser = Site.Browser("Clerk"))
+            {
+                string[] Charts()
+                {
+                    browser.Navigate().GoToUrl(Site.Web + Page);
+                    return charts.Select(c => browser.FindElement(By.CssSelector("#" + c + " td")).FindElement(By.XPath("ancestor::table")).Text).ToArray();
+                }
+                string[] before = Charts();
+                Assert.Contains("Mar - 2001 191", before[0]);
+                try
+                {
+                    Site.Sql("INSERT INTO GrievanceDetails (Department, DistrictCode, GrievanceType, Status, CreatedOn, CreatedBy) VALUES (2, '3', 4, 1, '2002-06-01', 'LTGChart')");
+                    string[] after = Charts();
+                    Assert.Contains("Jun - 2002 1", after[0]);
+                    Assert.Contains("2002 1 0 0 1", after[1]);
+                    Assert.NotEqual(before[7], after[7]);  // one more of its type
+                }
+                finally { Site.Sql("DELETE FROM GrievanceDetails WHERE CreatedBy = 'LTGChart'"); }
+            }
         }
 
         [Fact]

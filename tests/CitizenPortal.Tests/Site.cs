@@ -6,6 +6,7 @@ using System.Net;
 using System.Net.Http;
 using System.Text.RegularExpressions;
 using MySqlConnector;
+using OpenQA.Selenium.Chrome;
 
 [assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
 
@@ -88,6 +89,18 @@ namespace CitizenPortal.Tests
         {
             var m = Regex.Match(tag, name + "=\"([^\"]*)\"");
             return m.Success ? m.Groups[1].Value : null;
+        }
+
+        /// <summary>A headless Chromium (Debian's chromium and chromium-driver) signed in as the user, for what the pages' scripts do.</summary>
+        public static ChromeDriver Browser(string id)
+        {
+            var options = new ChromeOptions { BinaryLocation = "/usr/bin/chromium" };
+            options.AddArguments("--headless", "--no-sandbox", "--disable-gpu", "--disable-quic", "--no-first-run", "--disable-background-networking",
+                "--disable-component-update", "--disable-sync");
+            var browser = new ChromeDriver(ChromeDriverService.CreateDefaultService("/usr/bin", "chromedriver"), options);
+            browser.Manage().Timeouts().ImplicitWait = TimeSpan.FromSeconds(20);
+            browser.Navigate().GoToUrl(Web + "/CitizenPLWebLTGA/WebForm1.aspx?Mode=Test&PKey=LocalTestKey&Id=" + id);
+            return browser;
         }
 
         /// <summary>Runs SQL on the site's database (for rows that another screen would have stored).</summary>

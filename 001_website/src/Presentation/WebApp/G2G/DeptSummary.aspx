@@ -33,6 +33,11 @@
             };
             xhr.send(JSON.stringify({ Dept: Dept, Status: Status }));
         }
+        // Each count of the summary opens its grievances: GetData(the row's DeptID, the column's name).
+        var grid = document.getElementById('grdView');
+        for (var r = 1; grid && r < grid.rows.length; r++)
+            for (var c = 2; c < grid.rows[r].cells.length; c++)
+                grid.rows[r].cells[c].onclick = GetData.bind(null, grid.rows[r].cells[0].innerText, grid.rows[0].cells[c].innerText);
     </script>
 </body>
 </html>
