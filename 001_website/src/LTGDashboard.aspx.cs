@@ -389,13 +389,15 @@ namespace CitizenPortal.LTGDashboard
 
 
 
-        [System.Web.Services.WebMethod]
+        [System.Web.Services.WebMethod(EnableSession = true)]
 
         public static string PieChart1()
 
         {
 
             G2GDashboardBLL objBLL = new G2GDashboardBLL();
+
+            string LoginID = HttpContext.Current.Session["LoginID"].ToString();
 
             if (LoginID.Contains("AS."))
 
@@ -435,13 +437,15 @@ namespace CitizenPortal.LTGDashboard
 
         }
 
-        [System.Web.Services.WebMethod]
+        [System.Web.Services.WebMethod(EnableSession = true)]
 
         public static string PieChart2()
 
         {
 
             G2GDashboardBLL objBLL = new G2GDashboardBLL();
+
+            string LoginID = HttpContext.Current.Session["LoginID"].ToString();
 
             if (LoginID.Contains("AS."))
 
@@ -605,7 +609,7 @@ namespace CitizenPortal.LTGDashboard
 
         }
 
-        static string LoginID = "";
+        string LoginID = "";
 
 
 
@@ -657,6 +661,7 @@ namespace CitizenPortal.LTGDashboard
 
 
 
+        [ThreadStatic]
         static DataTable DTResult = null;
 
     }

@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Collections.Generic;
 using OpenQA.Selenium;
 using Xunit;
@@ -44,6 +45,10 @@ namespace CitizenPortal.Tests
             Assert.Contains("alert('Please Enter Email ID!');", site.Html);
             form["txtEmailID"] = "health@portal.local";
             form["txtDesignation"] = "Commissioner";
+            form["txtContactInfo"] = string.Concat(Enumerable.Repeat("Civil Secretariat, ", 20));  // longer than the table holds
+            site.Post("/WebApp/G2G/DeptRegistration.aspx", form);
+            Assert.Contains("alert('Department details could not be saved!');", site.Html);
+            form["txtContactInfo"] = "Civil Secretariat";
             site.Post("/WebApp/G2G/DeptRegistration.aspx", form);
             Assert.Contains("alert('Department added successfully!');", site.Html);
 

@@ -151,6 +151,10 @@ namespace CitizenPortal.Tests
             string appId = Submit(site, Filled(mobile));
             Assert.Equal("Asha Devi|CALLEXECUTIVE1", Stored(appId, "ApplicantName, CreatedBy"));
             Assert.Contains("registered with Grievance No " + appId + ".", LastSms(mobile));
+
+            PickJammu(site);  // a complaint ID typed with slashes names the upload's folder without them
+            appId = Submit(site, Filled("CC/" + mobile), "letter.pdf", Encoding.ASCII.GetBytes("%PDF-1.4\n%%EOF\n"));
+            Assert.Matches("^/GrievanceUpload/CC" + mobile + "_[0-9_]+//letter.pdf$", Stored(appId, "UploadedFile"));
         }
 
         [Fact]

@@ -1,4 +1,5 @@
 using System.Linq;
+using System.Net.Http;
 using System.Text.RegularExpressions;
 using Newtonsoft.Json.Linq;
 using OpenQA.Selenium;
@@ -60,6 +61,8 @@ INSERT INTO GrievanceDetails (Department, DistrictCode, GrievanceType, Status, C
             Assert.Equal(new[] { "Higher Education Department", "50.00" }, Grid(html, "TP6PD").Single().Skip(1));
             Assert.Equal(new[] { "Higher Education Department", "50.00" }, Grid(html, "BT6PD").Single().Skip(1));
             Assert.DoesNotContain("TP5PD", html);
+            new Site().SignIn("Clerk").Get(Page);  // another user loads the dashboard in between
+            Assert.Equal("Higher Education Department", JArray.Parse(site.PageMethod(Page + "/PieChart1", "{}")).Single()["name"]);
             Assert.Equal("Higher Education Department", JArray.Parse(site.PageMethod(Page + "/PieChart2", "{}")).Single()["name"]);
 
             html = site.Get(Report);
@@ -116,6 +119,18 @@ INSERT INTO GrievanceDetails (Department, DistrictCode, GrievanceType, Status, C
                     Assert.NotEqual(before[7], after[7]);  // one more of its type
                 }
                 finally { Site.Sql("DELETE FROM GrievanceDetails WHERE CreatedBy = 'LTGChart'"); }
+            }
+        }
+
+        [Fact]
+        public void UsersLoadingTheReportAtOnceEachGetTheirOwnRows()
+        {
+            HttpClient asUser = new Site().SignIn("AS.HigherEducation").Client, clerk = new Site().SignIn("Clerk").Client;
+            var pages = Enumerable.Range(0, 60).Select(i => (i % 2 == 0 ? asUser : clerk).GetStringAsync(Site.Web + Report)).ToArray();
+            for (int i = 0; i < pages.Length; i += 2)
+            {
+                Assert.Equal("Higher Education Department", Grid(pages[i].Result, "DAPR").Single()[1]);
+                Assert.Contains(Grid(pages[i + 1].Result, "DAPR"), r => r[2] == "Forest Department");
             }
         }
 

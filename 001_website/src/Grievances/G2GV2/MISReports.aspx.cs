@@ -801,26 +801,26 @@ namespace CitizenPortal.WebApp.G2GV2
 
         protected void ASPxDateEdit1_DateChanged(Object sender, EventArgs e)
         {
-            if (ASPxComboBox1.Value == "1")
+            if (Convert.ToString(ASPxComboBox1.Value) == "1")
             {
                 txtfrmdate.Text = ASPxDateEdit1.Text;
                 txttodate.Text = ASPxDateEdit1.Text;
             }
-            else if (ASPxComboBox1.Value == "2")
+            else if (Convert.ToString(ASPxComboBox1.Value) == "2")
             {
                 txtfrmdate.Text = "";
                 txttodate.Text = "";
 
                 int dayweek = (int)Convert.ToDateTime(ASPxDateEdit1.Text).DayOfWeek;
-                dayweek = dayweek - 1;
+                dayweek = (dayweek + 6) % 7;
 
-                DateTime dateselected1 = Convert.ToDateTime(ASPxDateEdit1.Text).AddDays(-dayweek + 1);
+                DateTime dateselected1 = Convert.ToDateTime(ASPxDateEdit1.Text).AddDays(-dayweek);
                 DateTime dateselstart = dateselected1.AddDays(6);
 
                 txtfrmdate.Date = dateselected1;
                 txttodate.Date = dateselstart;
             }
-            else if (ASPxComboBox1.Value == "3")
+            else if (Convert.ToString(ASPxComboBox1.Value) == "3")
             {
                 txtfrmdate.Text = "";
                 txttodate.Text = "";
@@ -848,7 +848,7 @@ namespace CitizenPortal.WebApp.G2GV2
                 txtfrmdate.Date = resSFromDate;
                 txttodate.Date = resSToDate;
             }
-            else if (ASPxComboBox1.Value == "4")
+            else if (Convert.ToString(ASPxComboBox1.Value) == "4")
             {
                 txtfrmdate.Text = "";
                 txttodate.Text = "";
@@ -859,7 +859,7 @@ namespace CitizenPortal.WebApp.G2GV2
                 txtfrmdate.Date = tttt;
                 txttodate.Date = tttt1;
             }
-            else if (ASPxComboBox1.Value == "5")
+            else if (Convert.ToString(ASPxComboBox1.Value) == "5")
             {
                 txtfrmdate.Text = "";
                 txttodate.Text = "";
@@ -872,7 +872,7 @@ namespace CitizenPortal.WebApp.G2GV2
                 txtfrmdate.Date = startOfQuarter;
                 txttodate.Date = endOfQuarter;
             }
-            else if (ASPxComboBox1.Value == "6")
+            else if (Convert.ToString(ASPxComboBox1.Value) == "6")
             {
                 txtfrmdate.Text = "";
                 txttodate.Text = "";
@@ -885,13 +885,13 @@ namespace CitizenPortal.WebApp.G2GV2
                 txtfrmdate.Date = startOfQuarter;
                 txttodate.Date = endOfQuarter;
             }
-            else if (ASPxComboBox1.Value == "7")
+            else if (Convert.ToString(ASPxComboBox1.Value) == "7")
             {
 
                 txtfrmdate.Text = "";
                 txttodate.Text = "";
 
-                var tttt = new DateTime(Convert.ToDateTime(ASPxDateEdit1.Text).Year, 4, 1);
+                var tttt = new DateTime(Convert.ToDateTime(ASPxDateEdit1.Text).AddMonths(-3).Year, 4, 1);
 
                 var tttt1 = tttt.AddYears(1).AddDays(-1);
 
@@ -903,7 +903,7 @@ namespace CitizenPortal.WebApp.G2GV2
 
         protected void ASPxComboBox1_SelectedIndexChanged(Object sender, EventArgs e)
         {
-            if (ASPxComboBox1.Value == "8")
+            if (Convert.ToString(ASPxComboBox1.Value) == "8")
             {
                 txtfrmdate.Enabled = true;
                 txttodate.Enabled = true;

@@ -191,7 +191,7 @@ namespace CitizenPortal.LTGDashboard
 
 
 
-        static string LoginID = "";
+        string LoginID = "";
 
 
 

@@ -184,7 +184,10 @@ namespace CitizenPortal.WebApp.G2G
                 ScriptManager.RegisterStartupScript(this, this.GetType(), "alert", "alert('Department added successfully!');", true);
 
             }
-            catch { }
+            catch
+            {
+                ScriptManager.RegisterStartupScript(this, this.GetType(), "alert", "alert('Department details could not be saved!');", true);
+            }
             finally
             {
                 if (con.State == ConnectionState.Open)

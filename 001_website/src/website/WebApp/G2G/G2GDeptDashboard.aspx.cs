@@ -94,7 +94,7 @@ namespace CitizenPortal.WebApp.G2G
         protected void grdView_PageIndexChanging(object sender, GridViewPageEventArgs e)
         {
             grdView.PageIndex = e.NewPageIndex;
-            grdView.DataBind();
+            btnSearch_Click(sender, e);
         }
 
         private DataControlFieldCell GetCellByName(GridViewRow Row, string CellName)
@@ -234,7 +234,7 @@ namespace CitizenPortal.WebApp.G2G
             DataTable gvDT = null;
             if (ddlDepartment.SelectedItem.Text == "--Select--" && ddlStatus.SelectedItem.Text == "--Select--" && txtFromDate.Text =="" && txtToDate.Text =="" && txtAppID.Text=="")
             {
-                gvDT = m_G2GDashboardBLL.GetG2GDashboard("DeptUser1", 0);
+                gvDT = m_G2GDashboardBLL.GetG2GDashboard(Session["LoginID"].ToString(), 0);
                 gvDT.Columns.RemoveAt(0);
                 gvDT.Columns.RemoveAt(0);
                 gvDT.Columns.RemoveAt(9);

@@ -338,7 +338,7 @@ namespace CitizenPortal.WebApp.Kiosk.Grievance
             }
             else if (sSavePath != "")
             {
-                string sDirName = txtMobileNo.Text.ToString() + "_" + DateTime.Now.ToString("dd_MM_yyyy_hh_mm_ss");
+                string sDirName = GetValidFileName(txtMobileNo.Text.ToString()) + "_" + DateTime.Now.ToString("dd_MM_yyyy_hh_mm_ss");
                 sSavePath = Path.GetFileName(sSavePath);
                 sSavePath = GetValidFileName(sSavePath);
                 string sExtension = Path.GetExtension(sSavePath);
