@@ -160,6 +160,19 @@ namespace CitizenPortal.Tests
             if (mailColumn != null) Assert.Matches("Dear " + data[nameColumn] + ",(.|\n)*<b>" + appID + "</b>", Mails(data[mailColumn]));
         }
 
+        [Fact]
+        public void ADetailRowWithABlankFieldKeepsEachValueInItsColumn()
+        {
+            string Stored(string op, string table, Dictionary<string, string> data, string column) =>
+                Site.Sql($"SELECT {column} FROM {table} WHERE AppID = {Json(Result(op, ("Data", data)))["AppID"]}").ToString();
+            var partner = new Dictionary<string, string> { ["ApplicantName"] = "Vijay Rana", ["MobileNo"] = "9811111111", ["HeirsDXML"] = "1,Vijay Rana,,Dehradun,9811111111,50" };
+            Assert.Matches("<FatherName />\\s*<Address>Dehradun</Address>", Stored("InsertContractorData", "ContractorRegistration", partner, "PartnerDetailXML"));
+            var trees = new Dictionary<string, string> { ["ApplicantName"] = "Ravi Negi", ["Mobileno"] = "9822222222", ["TreeFelledExempted"] = "1,Sal,10,,2,3,4,5,6,7,8,North,Good",
+                ["TreeFelledNonExempted"] = "1,Teak,4,,Dry,2" };
+            Assert.Matches("<No0to10 />\\s*<No10to20>2</No10to20>.*<PositionOfTrees />\\s*<ConditionofTrees>Dry</ConditionofTrees>",
+                Stored("InsertFellingPermissionData", "TreeFellingPermission", trees, "CONCAT(TreeFelledExemptedXML, TreeFelledNonExemptedXML)"));
+        }
+
         static Newtonsoft.Json.Linq.JObject Json(string s) => Newtonsoft.Json.Linq.JObject.Parse(s);
     }
 }

@@ -40,7 +40,7 @@ namespace CitizenPortal.Services
             Data.JSONData = "";
             Data.JSONData = new JavaScriptSerializer().Serialize(Data);
             dt = mBLL.InsertBirthCertificateData(Data, mKeys);
-            string strResult = dt.Rows[0]["Result"].ToString();
+            string strResult = dt.Rows.Count > 0 ? dt.Rows[0]["Result"].ToString() : "";
             string MailID = string.Empty;
             string CCMailId = string.Empty;
             string BCCMailId = string.Empty;
@@ -174,7 +174,7 @@ namespace CitizenPortal.Services
             Data.JSONData = "";
             Data.JSONData = new JavaScriptSerializer().Serialize(Data);
             dt = mBLL.InsertCastCertificateData(Data, mKeys);
-            string strResult = dt.Rows[0]["Result"].ToString();
+            string strResult = dt.Rows.Count > 0 ? dt.Rows[0]["Result"].ToString() : "";
             string MailID = string.Empty;
             string CCMailId = string.Empty;
             string BCCMailId = string.Empty;

@@ -58,7 +58,7 @@ namespace CitizenPortal.Services
 
             dt = bllObj.InsertDisasterCompensationData(Data, array);
 
-            string Result = dt.Rows[0]["Result"].ToString();
+            string Result = dt.Rows.Count > 0 ? dt.Rows[0]["Result"].ToString() : "";
 
           
             string mailTo = "", mailCC = "", mailBCC = "", mailSubject = "", mailBody = "";
@@ -255,7 +255,7 @@ namespace CitizenPortal.Services
 
             dt = bllObj.InsertFreedomFighterData(Data, array);
 
-            string Result = dt.Rows[0]["Result"].ToString();
+            string Result = dt.Rows.Count > 0 ? dt.Rows[0]["Result"].ToString() : "";
 
           
             string mailTo = "", mailCC = "", mailBCC = "", mailSubject = "", mailBody = "";

@@ -60,7 +60,7 @@ namespace CitizenPortal.Services
             }
             foreach (string Line in Data.Split(new char[] { '#' }, StringSplitOptions.RemoveEmptyEntries))
             {
-                string[] Act = Line.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
+                string[] Act = Line.Split(new char[] { ',' }, StringSplitOptions.None);
                 DataRow Row = Table.NewRow();
                 for (int i = 0; i < Columns.Length && i < Act.Length; i++)
                 {

@@ -34,7 +34,7 @@ namespace CitizenPortal.Services
             JavaScriptSerializer oser = new JavaScriptSerializer();
             Data.JSONData = oser.Serialize(Data);
             dtstatus = bObj.InsertCharacterCertificateData(Data, ParaName);
-            string status = dtstatus.Rows[0]["Result"].ToString();
+            string status = dtstatus.Rows.Count > 0 ? dtstatus.Rows[0]["Result"].ToString() : "";
             string MailID = "";
             string MailBody = "";
             string CCMailID,BCCMailID, Subject ;
@@ -172,7 +172,7 @@ namespace CitizenPortal.Services
             JavaScriptSerializer oser = new JavaScriptSerializer();
             Data.JSONData = oser.Serialize(Data);
             dtstatus = bObj.InsertConstructionNocData(Data, ParaName);
-            string status = dtstatus.Rows[0]["Result"].ToString();
+            string status = dtstatus.Rows.Count > 0 ? dtstatus.Rows[0]["Result"].ToString() : "";
             string MailID = "";
             string MailBody = "";
             string CCMailID, BCCMailID, Subject;

@@ -41,7 +41,7 @@ namespace CitizenPortal.Services
             Data.JSONData = "";
             Data.JSONData = new JavaScriptSerializer().Serialize(Data);
             dtblSearchData = objform.InsertDeathCertificateData(Data, paramArr);
-            string strSMSStatus = dtblSearchData.Rows[0]["Result"].ToString();
+            string strSMSStatus = dtblSearchData.Rows.Count > 0 ? dtblSearchData.Rows[0]["Result"].ToString() : "";
             string MailID = "";
             string strMailText = "", CCMailID, BCCMailID, Subject;
             CCMailID = BCCMailID = Subject = strMailText;
@@ -176,7 +176,7 @@ namespace CitizenPortal.Services
             Data.JSONData = "";
             Data.JSONData = new JavaScriptSerializer().Serialize(Data);
             dtblSearchData = objform.InsertDisabilityPensionData(Data, paramArr);
-            string strSMSStatus = dtblSearchData.Rows[0]["Result"].ToString();
+            string strSMSStatus = dtblSearchData.Rows.Count > 0 ? dtblSearchData.Rows[0]["Result"].ToString() : "";
             string MailID = "";
             string strMailText = "", CCMailID, BCCMailID, Subject;
             CCMailID = BCCMailID = Subject = strMailText;

@@ -44,7 +44,7 @@ namespace CitizenPortal.Services
             Data.JSONData = new System.Web.Script.Serialization.JavaScriptSerializer().Serialize(Data);
 
             DT = BLLObj.InsertSawMillData(Data, ColumnNames);
-            string res = DT.Rows[0]["Result"].ToString();
+            string res = DT.Rows.Count > 0 ? DT.Rows[0]["Result"].ToString() : "";
 
             string Email = "";
             string strcc = ""; string strbcc = ""; string strSubject = ""; string HTMLText = "";
@@ -184,7 +184,7 @@ namespace CitizenPortal.Services
             Data.JSONData = new System.Web.Script.Serialization.JavaScriptSerializer().Serialize(Data);
 
             DT = BLLObj.InsertSolvencyCertificateData(Data, ColumnNames);
-            string res = DT.Rows[0]["Result"].ToString();
+            string res = DT.Rows.Count > 0 ? DT.Rows[0]["Result"].ToString() : "";
 
             string Email = "";
             string strcc = ""; string strbcc = ""; string strSubject = ""; string HTMLText = "";

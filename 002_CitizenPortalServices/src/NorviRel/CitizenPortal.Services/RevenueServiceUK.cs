@@ -197,7 +197,7 @@ namespace CitizenPortal.Services
             Data.TrackerDetailXML = GetAngelingDetailXML(Data.HeirsDXML);
 
             dt = OBJBLL.InsertAnglingData(Data, columns);
-            string ResultSt = dt.Rows[0]["Result"].ToString();
+            string ResultSt = dt.Rows.Count > 0 ? dt.Rows[0]["Result"].ToString() : "";
             string MailTo = "";
             string Subject = "", MailCC = "", MailBCC = "", MailText = "";
             if (dt.Rows.Count > 0)

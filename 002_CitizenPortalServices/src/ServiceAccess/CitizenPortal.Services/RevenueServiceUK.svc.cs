@@ -42,7 +42,7 @@ namespace CitizenPortal.Services
             Data.TreeFelledExemptedXML = GetTreeFelledExemptedXML(Data.TreeFelledExempted);
             Data.TreeFelledNonExemptedXML = GetTreeFelledNonExemptedXML(Data.TreeFelledNonExempted);
             ResultTable = Forest.InsertFellingPermissionData(Data, ContrFlds);
-            string RslCde = ResultTable.Rows[0]["Result"].ToString();
+            string RslCde = ResultTable.Rows.Count > 0 ? ResultTable.Rows[0]["Result"].ToString() : "";
             string MailID = "", MsgBody = "", CCMailID = "", BCCMailID = "", Subject = "";
             if (ResultTable.Rows.Count > 0)
             {
@@ -179,7 +179,7 @@ namespace CitizenPortal.Services
                 for (int i = 0; i < strTable.Length; i++)
                 {
                     Row = Table.NewRow();
-                    Act = strTable[i].Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
+                    Act = strTable[i].Split(new char[] { ',' }, StringSplitOptions.None);
                     Row["SNO"] = Act[0] == null || Act[0] == "" ? "" : Act[0];
                     Row["TreeSpecies"] = Act[1] == null || Act[1] == "" ? "" : Act[1];
                     Row["TotalnoTreesArea"] = Act[2] == null || Act[2] == "" ? "" : Act[2];
@@ -224,7 +224,7 @@ namespace CitizenPortal.Services
                 for (int i = 0; i < strTable.Length; i++)
                 {
                     Row = Table.NewRow();
-                    Act = strTable[i].Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
+                    Act = strTable[i].Split(new char[] { ',' }, StringSplitOptions.None);
                     Row["SNO"] = Act[0] == null || Act[0] == "" ? "" : Act[0];
                     Row["TreeSpecies"] = Act[1] == null || Act[1] == "" ? "" : Act[1];
                     Row["TotalnoTreesArea"] = Act[2] == null || Act[2] == "" ? "" : Act[2];
@@ -265,7 +265,7 @@ namespace CitizenPortal.Services
             Data.JSONData = new JavaScriptSerializer().Serialize(Data);
             Data.PartnerDetailXML = GetPartnerDetailXML(Data.HeirsDXML);
             ResultTable = CorpBLL.InsertContractorData(Data, ContrFlds);
-            string RslCde = ResultTable.Rows[0]["Result"].ToString();
+            string RslCde = ResultTable.Rows.Count > 0 ? ResultTable.Rows[0]["Result"].ToString() : "";
             string MailID = "", MsgBody = "", CCMailID = "", BCCMailID = "", Subject = "";
             if (ResultTable.Rows.Count > 0)
             {

@@ -36,7 +36,7 @@ namespace CitizenPortal.Services
             Data.JSONData = new JavaScriptSerializer().Serialize(Data);
 
             dt = forest.InsertIncomeCertificateData(Data, DataColumnNames);
-            string Result = dt.Rows[0]["Result"].ToString();
+            string Result = dt.Rows.Count > 0 ? dt.Rows[0]["Result"].ToString() : "";
             string MailId; string CCMailID; string BCCMailID; string subject; string MailText;
 
             MailId = CCMailID = BCCMailID = subject = MailText = "";
@@ -172,7 +172,7 @@ namespace CitizenPortal.Services
             Data.JSONData = new JavaScriptSerializer().Serialize(Data);
 
             dt = forest.InsertResidentCertificateData(Data, DataColumnNames);
-            string Result = dt.Rows[0]["Result"].ToString();
+            string Result = dt.Rows.Count > 0 ? dt.Rows[0]["Result"].ToString() : "";
             string MailId; string CCMailID; string BCCMailID; string subject; string MailText;
 
             MailId = CCMailID = BCCMailID = subject = MailText = "";

@@ -63,7 +63,7 @@ namespace CitizenPortal.Services
 
             _dt = _objBll.InsertDrugData(Data, ColNames);
 
-            string result = _dt.Rows[0]["Result"].ToString();
+            string result = _dt.Rows.Count > 0 ? _dt.Rows[0]["Result"].ToString() : "";
             string MailID = "";
 
             string MailText = "", EmailSubject = "", BCCMailID = "", CCMailID = "";
@@ -220,7 +220,7 @@ namespace CitizenPortal.Services
 
             _dt = _objBll.InsertDrugLoanData(Data, ColNames);
 
-            string result = _dt.Rows[0]["Result"].ToString();
+            string result = _dt.Rows.Count > 0 ? _dt.Rows[0]["Result"].ToString() : "";
             string MailID = "";
 
             string MailText = "", EmailSubject = "", BCCMailID = "", CCMailID = "";

@@ -47,7 +47,7 @@ namespace CitizenPortal.Services
             Data.TrackerDetailXML = GetTrackerDetailXML(Data.HeirsDXML);
        
             dt = ObjForestBLL.InsertTrackingData(Data, args);
-            var XMLresult = dt.Rows[0]["Result"].ToString();
+            var XMLresult = dt.Rows.Count > 0 ? dt.Rows[0]["Result"].ToString() : "";
 
             String Email = "";
             string EmailBody = "", EmailSubject = "", CCMail = "", BCCMail = "";
@@ -245,7 +245,7 @@ namespace CitizenPortal.Services
             Data.JSONData = new JavaScriptSerializer().Serialize(Data);
           
             dt = ObjForestBLL.InsertUttrajiviCertificateData(Data, args);
-            var XMLresult = dt.Rows[0]["Result"].ToString();
+            var XMLresult = dt.Rows.Count > 0 ? dt.Rows[0]["Result"].ToString() : "";
 
             String Email = "";
             string EmailBody = "", EmailSubject = "", CCMail = "", BCCMail = "";
