@@ -4,7 +4,7 @@ using CitizenPortalLib.DataStructs;
 
 namespace CitizenPortalLib.ServiceInterface
 {
-    /// <summary>The operations of RevenueServiceUK (its partial files under 002_CitizenPortalServices/src).</summary>
+    /// <summary>The operations of RevenueServiceUK (its partial files in 002_CitizenPortalServices/src/CitizenPortalServices/Revenue).</summary>
     [ServiceContract]
     public interface IRevenueServiceUK
     {
