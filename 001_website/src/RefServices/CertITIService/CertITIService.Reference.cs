@@ -1,3 +1,5 @@
+#pragma warning disable 1591
+
 namespace CitizenPortal.DALLERO {
     using System.Data;
     using System;
@@ -258,3 +260,5 @@ namespace CitizenPortal.DALLERO {
         }
     }
 }
+
+#pragma warning restore 1591
