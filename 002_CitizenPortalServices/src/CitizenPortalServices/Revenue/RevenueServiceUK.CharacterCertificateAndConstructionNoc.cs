@@ -18,7 +18,7 @@ namespace CitizenPortal.Services
         public string InsertCharacterCertificateData(CharacterCertificate_DT Data)
         {
             List<Tuple<string, string>> headerValues = OperationContext.Current.IncomingMessageHeaders.GetHeader<List<Tuple<string, string>>>("Session", "SessionTuple");
-            string headerArray = GetCulture(headerValues);
+            string Culture = GetCulture(headerValues);
             string _Kioskid = GetKioskID(headerValues);
             string[] ParaName = { "ServiceID", "ProfileID", "CertificateType", "ApplicantName", "FatherName", "MotherName", "Gender", "EduQualification", "Purpose", "PenaltyDesc", "CourtPunishment", "MobileNo", "EmailID", "AadhaarNo", "Area", "FullAddress1", "FullAddress2", "RoadStreetName", "Landmark", "Locality", "State", "District", "Block", "Panchayat", "Pincode", "Image", "JSONData", "CreatedBy" };
             DataTable dtstatus = null;
@@ -153,7 +153,7 @@ namespace CitizenPortal.Services
         public string InsertConstructionNocData(ConstructionNoc_DT Data)
         {
             List<Tuple<string, string>> headerValues = OperationContext.Current.IncomingMessageHeaders.GetHeader<List<Tuple<string, string>>>("Session", "SessionTuple");
-            string headerArray = GetCulture(headerValues);
+            string Culture = GetCulture(headerValues);
             string _Kioskid = GetKioskID(headerValues);
             string[] ParaName = { "ProfileID", "ServiceID", "ConstPurpose", "ApplicantName", "EmailID", "MobileNo", "AadhaarNo", "Area","AerialDistance", "FullConstDetail", "FullAddressDetail", "Cornor1Latd", "Cornor1Long", "Cornor2Latd", "Cornor2Long", "Cornor3Latd", "Cornor3Long", "Cornor4Latd", "Cornor4Long", "Image", "Sign", "JSONData", "CreatedBy",
                 "LocationLand","District","Taluka","Block","Thana","GramPanchayat","Village","Circle","Division","Range","ThaneNo","Khata","Cornor1LatdMinute","Cornor1LongMinute","Cornor2LatdMinute","Cornor2LongMinute",

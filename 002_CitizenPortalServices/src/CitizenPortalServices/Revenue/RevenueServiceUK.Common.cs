@@ -19,7 +19,7 @@ namespace CitizenPortal.Services
             base.SendSMS(Sms.MobileNos, Sms.Message);
         }
 
-        private string GetAngelingDetailXML(string Data)
+        private string GetAnglingDetailXML(string Data)
         {
             return GetDetailXML("TBAnglingDetailXML", Data, "SNO", "Name", "FatherName", "Age", "Gender", "IDProof", "IDProofDetail");
         }

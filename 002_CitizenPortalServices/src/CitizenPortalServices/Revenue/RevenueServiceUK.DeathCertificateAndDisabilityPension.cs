@@ -30,8 +30,8 @@ namespace CitizenPortal.Services
                                                                 "State", "District", "Block", "Panchayat",
                                                                 "Pincode","ApplicantName","ApplicantMobileNo","ApplicantAddress","ApplicantPincode","Image","JSONData","CreatedBy"};
 
-            DataTable dtblSearchData = null;
-            ForestBLL objform = new ForestBLL();
+            DataTable dtResult = null;
+            ForestBLL objForestBLL = new ForestBLL();
             ServiceResult result = new ServiceResult();
             result.AppID = "";
             result.Status = "Error";
@@ -40,24 +40,24 @@ namespace CitizenPortal.Services
             Data.CreatedOn = DateTime.Now.ToString();
             Data.JSONData = "";
             Data.JSONData = new JavaScriptSerializer().Serialize(Data);
-            dtblSearchData = objform.InsertDeathCertificateData(Data, paramArr);
-            string strSMSStatus = dtblSearchData.Rows.Count > 0 ? dtblSearchData.Rows[0]["Result"].ToString() : "";
+            dtResult = objForestBLL.InsertDeathCertificateData(Data, paramArr);
+            string strResult = dtResult.Rows.Count > 0 ? dtResult.Rows[0]["Result"].ToString() : "";
             string MailID = "";
             string strMailText = "", CCMailID, BCCMailID, Subject;
             CCMailID = BCCMailID = Subject = strMailText;
-            if (dtblSearchData.Rows.Count > 0)
+            if (dtResult.Rows.Count > 0)
             {
                 string appId = "";
-                appId = dtblSearchData.Rows[0]["AppID"].ToString();
+                appId = dtResult.Rows[0]["AppID"].ToString();
                 result.AppID = appId;
                 result.Status = "Success";
                 result.intStatus = 1;
-                MailID = dtblSearchData.Rows[0]["MailID"].ToString();
-                CCMailID = dtblSearchData.Rows[0]["CCMailID"].ToString();
-                BCCMailID = dtblSearchData.Rows[0]["BCCMailID"].ToString();
-                Subject = dtblSearchData.Rows[0]["Subject"].ToString();
-                strMailText = dtblSearchData.Rows[0]["MailText"].ToString();
-                SendSMS(dtblSearchData.Rows[0]["MobileNo"].ToString(), "Dear " + dtblSearchData.Rows[0]["Name"].ToString() + " , Your Application for Death Certificate has been saved successfully on " + dtblSearchData.Rows[0]["DateTime"].ToString() + ". Your Application ID is " + dtblSearchData.Rows[0]["AppID"].ToString() + ". From -LORDETEC, Renmetra Govt.");
+                MailID = dtResult.Rows[0]["MailID"].ToString();
+                CCMailID = dtResult.Rows[0]["CCMailID"].ToString();
+                BCCMailID = dtResult.Rows[0]["BCCMailID"].ToString();
+                Subject = dtResult.Rows[0]["Subject"].ToString();
+                strMailText = dtResult.Rows[0]["MailText"].ToString();
+                SendSMS(dtResult.Rows[0]["MobileNo"].ToString(), "Dear " + dtResult.Rows[0]["Name"].ToString() + " , Your Application for Death Certificate has been saved successfully on " + dtResult.Rows[0]["DateTime"].ToString() + ". Your Application ID is " + dtResult.Rows[0]["AppID"].ToString() + ". From -LORDETEC, Renmetra Govt.");
                 strMailText = @"
 <!DOCTYPE>
 <html>
@@ -143,8 +143,8 @@ namespace CitizenPortal.Services
 </body>
 </html>
 ";
-                strMailText = strMailText.Replace("@AppID", System.Net.WebUtility.HtmlEncode(dtblSearchData.Rows[0]["AppID"].ToString())).Replace("@Name", System.Net.WebUtility.HtmlEncode(dtblSearchData.Rows[0]["Name"].ToString()));
-                SendMail(MailID, CCMailID, BCCMailID, Subject, strMailText, "2512", dtblSearchData.Rows[0]["AppID"].ToString(), strKioskID);
+                strMailText = strMailText.Replace("@AppID", System.Net.WebUtility.HtmlEncode(dtResult.Rows[0]["AppID"].ToString())).Replace("@Name", System.Net.WebUtility.HtmlEncode(dtResult.Rows[0]["Name"].ToString()));
+                SendMail(MailID, CCMailID, BCCMailID, Subject, strMailText, "2512", dtResult.Rows[0]["AppID"].ToString(), strKioskID);
             }
             return new JavaScriptSerializer().Serialize(result);
         }
@@ -165,8 +165,8 @@ namespace CitizenPortal.Services
                                                                 "isAssistance","ResidenceYrs","ResidenceType",
                                                                 "BankPostOffice","BankBranch","AccountNo","IFSCode","JSONData","Image","CreatedBy"};
 
-            DataTable dtblSearchData = null;
-            ForestBLL objform = new ForestBLL();
+            DataTable dtResult = null;
+            ForestBLL objForestBLL = new ForestBLL();
             ServiceResult result = new ServiceResult();
             result.AppID = "";
             result.Status = "Error";
@@ -175,24 +175,24 @@ namespace CitizenPortal.Services
             Data.CreatedOn = DateTime.Now.ToString();
             Data.JSONData = "";
             Data.JSONData = new JavaScriptSerializer().Serialize(Data);
-            dtblSearchData = objform.InsertDisabilityPensionData(Data, paramArr);
-            string strSMSStatus = dtblSearchData.Rows.Count > 0 ? dtblSearchData.Rows[0]["Result"].ToString() : "";
+            dtResult = objForestBLL.InsertDisabilityPensionData(Data, paramArr);
+            string strResult = dtResult.Rows.Count > 0 ? dtResult.Rows[0]["Result"].ToString() : "";
             string MailID = "";
             string strMailText = "", CCMailID, BCCMailID, Subject;
             CCMailID = BCCMailID = Subject = strMailText;
-            if (dtblSearchData.Rows.Count > 0)
+            if (dtResult.Rows.Count > 0)
             {
                 string appId = "";
-                appId = dtblSearchData.Rows[0]["AppID"].ToString();
+                appId = dtResult.Rows[0]["AppID"].ToString();
                 result.AppID = appId;
                 result.Status = "Success";
                 result.intStatus = 1;
-                MailID = dtblSearchData.Rows[0]["MailID"].ToString();
-                CCMailID = dtblSearchData.Rows[0]["CCMailID"].ToString();
-                BCCMailID = dtblSearchData.Rows[0]["BCCMailID"].ToString();
-                Subject = dtblSearchData.Rows[0]["Subject"].ToString();
-                strMailText = dtblSearchData.Rows[0]["MailText"].ToString();
-                SendSMS(dtblSearchData.Rows[0]["MobileNo"].ToString(), "Dear " + dtblSearchData.Rows[0]["Name"].ToString() + " , Your Application for Disability Pension has been saved successfully on " + dtblSearchData.Rows[0]["DateTime"].ToString() + ". Your Application ID is " + dtblSearchData.Rows[0]["AppID"].ToString() + ". From -LORDETEC, Renmetra Govt.");
+                MailID = dtResult.Rows[0]["MailID"].ToString();
+                CCMailID = dtResult.Rows[0]["CCMailID"].ToString();
+                BCCMailID = dtResult.Rows[0]["BCCMailID"].ToString();
+                Subject = dtResult.Rows[0]["Subject"].ToString();
+                strMailText = dtResult.Rows[0]["MailText"].ToString();
+                SendSMS(dtResult.Rows[0]["MobileNo"].ToString(), "Dear " + dtResult.Rows[0]["Name"].ToString() + " , Your Application for Disability Pension has been saved successfully on " + dtResult.Rows[0]["DateTime"].ToString() + ". Your Application ID is " + dtResult.Rows[0]["AppID"].ToString() + ". From -LORDETEC, Renmetra Govt.");
                 strMailText = @"
 <!DOCTYPE>
 <html>
@@ -278,8 +278,8 @@ namespace CitizenPortal.Services
 </body>
 </html>
 ";
-                strMailText = strMailText.Replace("@AppID", System.Net.WebUtility.HtmlEncode(dtblSearchData.Rows[0]["AppID"].ToString())).Replace("@Name", System.Net.WebUtility.HtmlEncode(dtblSearchData.Rows[0]["Name"].ToString()));
-                SendMail(MailID, CCMailID, BCCMailID, Subject, strMailText, "2513", dtblSearchData.Rows[0]["AppID"].ToString(), strKioskID);
+                strMailText = strMailText.Replace("@AppID", System.Net.WebUtility.HtmlEncode(dtResult.Rows[0]["AppID"].ToString())).Replace("@Name", System.Net.WebUtility.HtmlEncode(dtResult.Rows[0]["Name"].ToString()));
+                SendMail(MailID, CCMailID, BCCMailID, Subject, strMailText, "2513", dtResult.Rows[0]["AppID"].ToString(), strKioskID);
             }
             return new JavaScriptSerializer().Serialize(result);
         }

@@ -33,12 +33,12 @@ namespace CitizenPortal.Services
 
         public string InsertDisasterCompensationData(DisasterCompensation_DT Data)
         {
-            List<Tuple<string, string>> list = OperationContext.Current.IncomingMessageHeaders.GetHeader<List<Tuple<string, string>>>("Session", "SessionTuple");
+            List<Tuple<string, string>> SessionTuple = OperationContext.Current.IncomingMessageHeaders.GetHeader<List<Tuple<string, string>>>("Session", "SessionTuple");
 
-            GetCulture(list);
-            string KIOSKID = GetKioskID(list);
+            GetCulture(SessionTuple);
+            string KIOSKID = GetKioskID(SessionTuple);
 
-            String[] array = { "ServiceID", "ProfileID", "ApplicantName", "FatherName", "DOB", "Gender", "AadhaarNo", "MobileNo", "EmailID", "Area", "FullAddress1", "FullAddress2", "RoadStreetName", "LandMark", "Locality", "State", "District", "Block", "Panchayat", "Pincode", "DisasterType", "DisasterName", "DisasterDate", "NoOfPatient", "DeathToll", "AffectedArea", "DamageRs", "DamagePcent", "JSONData", "Image", "CreatedBy" };
+            String[] Columns = { "ServiceID", "ProfileID", "ApplicantName", "FatherName", "DOB", "Gender", "AadhaarNo", "MobileNo", "EmailID", "Area", "FullAddress1", "FullAddress2", "RoadStreetName", "LandMark", "Locality", "State", "District", "Block", "Panchayat", "Pincode", "DisasterType", "DisasterName", "DisasterDate", "NoOfPatient", "DeathToll", "AffectedArea", "DamageRs", "DamagePcent", "JSONData", "Image", "CreatedBy" };
             DataTable dt = null;
 
             ForestBLL bllObj = new ForestBLL();
@@ -56,7 +56,7 @@ namespace CitizenPortal.Services
 
 
 
-            dt = bllObj.InsertDisasterCompensationData(Data, array);
+            dt = bllObj.InsertDisasterCompensationData(Data, Columns);
 
             string Result = dt.Rows.Count > 0 ? dt.Rows[0]["Result"].ToString() : "";
 
@@ -190,11 +190,11 @@ namespace CitizenPortal.Services
 
         public string InsertDomicileData(DomicileForm_DT Data)
         {
-            List<Tuple<string, string>> list = OperationContext.Current.IncomingMessageHeaders.GetHeader<List<Tuple<string, string>>>("Session", "SessionTuple");
-            GetCulture(list);
-            string KIOSKID = GetKioskID(list); ;
+            List<Tuple<string, string>> SessionTuple = OperationContext.Current.IncomingMessageHeaders.GetHeader<List<Tuple<string, string>>>("Session", "SessionTuple");
+            GetCulture(SessionTuple);
+            string KIOSKID = GetKioskID(SessionTuple);
 
-            String[] array = { "AadhaarNumber", "ApplicantName", "FatherHusbandName", "MotherName", "Gender", "DOB", "BirthPlace", "FatherBirthPlace", "MobileNo", "EmailID", "ReasonForDomicile", "AddressLine1", "AddressLine2", "StateName", "DistrictName", "SubDistrictName", "GramPanchayatName", "Pincode", "IsResidentofUK", "YearsInUK", "HasMomDadProperty", "DescribeProperty", "DescribeValue", "isParentEarningUK", "IfNoDescribe", "FromWhen", "TypeOfBussiness", "isParentWorkingGovt", "IfYesDistrict", "GovtDepartment", "GovtPost", "ProfileID", "CreatedOn", "CreatedBy", "IsActive" };
+            String[] Columns = { "AadhaarNumber", "ApplicantName", "FatherHusbandName", "MotherName", "Gender", "DOB", "BirthPlace", "FatherBirthPlace", "MobileNo", "EmailID", "ReasonForDomicile", "AddressLine1", "AddressLine2", "StateName", "DistrictName", "SubDistrictName", "GramPanchayatName", "Pincode", "IsResidentofUK", "YearsInUK", "HasMomDadProperty", "DescribeProperty", "DescribeValue", "isParentEarningUK", "IfNoDescribe", "FromWhen", "TypeOfBussiness", "isParentWorkingGovt", "IfYesDistrict", "GovtDepartment", "GovtPost", "ProfileID", "CreatedOn", "CreatedBy", "IsActive" };
             DataTable dt = null;
             string appID = "";
 
@@ -208,7 +208,7 @@ namespace CitizenPortal.Services
 
             DomicileFormBLL bllObj = new DomicileFormBLL();
 
-            dt = bllObj.InsertDomicileData(Data, array);
+            dt = bllObj.InsertDomicileData(Data, Columns);
             if (dt.Rows.Count > 0)
             {
                 appID = dt.Rows[0]["AppID"].ToString();
@@ -232,12 +232,12 @@ namespace CitizenPortal.Services
 
         public string InsertFreedomFighterData(FreedomFighterCertificate_DT Data)
         {
-            List<Tuple<string, string>> list = OperationContext.Current.IncomingMessageHeaders.GetHeader<List<Tuple<string, string>>>("Session", "SessionTuple");
+            List<Tuple<string, string>> SessionTuple = OperationContext.Current.IncomingMessageHeaders.GetHeader<List<Tuple<string, string>>>("Session", "SessionTuple");
 
-            GetCulture(list);
-            string KIOSKID = GetKioskID(list);
+            GetCulture(SessionTuple);
+            string KIOSKID = GetKioskID(SessionTuple);
 
-            String[] array = { "ServiceID", "ProfileID", "CertificateType", "ApplicantName", "DOB", "FatherName", "MotherName", "Gender", "MobileNo", "AadhaarNo", "FreedomFighterName", "FreedomFighterFatherName", "Area", "FullAddress1", "FullAddress2", "RoadStreetName", "Landmark", "Locality", "State", "District", "Block", "Panchayat", "Pincode", "Image", "JSONData", "CreatedBy" };
+            String[] Columns = { "ServiceID", "ProfileID", "CertificateType", "ApplicantName", "DOB", "FatherName", "MotherName", "Gender", "MobileNo", "AadhaarNo", "FreedomFighterName", "FreedomFighterFatherName", "Area", "FullAddress1", "FullAddress2", "RoadStreetName", "Landmark", "Locality", "State", "District", "Block", "Panchayat", "Pincode", "Image", "JSONData", "CreatedBy" };
             DataTable dt = null;
 
             ForestBLL bllObj = new ForestBLL();
@@ -253,7 +253,7 @@ namespace CitizenPortal.Services
             var jsonSerializer = new JavaScriptSerializer();
             Data.JSONData = jsonSerializer.Serialize(Data);
 
-            dt = bllObj.InsertFreedomFighterData(Data, array);
+            dt = bllObj.InsertFreedomFighterData(Data, Columns);
 
             string Result = dt.Rows.Count > 0 ? dt.Rows[0]["Result"].ToString() : "";
 

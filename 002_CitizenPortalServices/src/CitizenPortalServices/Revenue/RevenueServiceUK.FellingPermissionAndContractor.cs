@@ -31,10 +31,10 @@ namespace CitizenPortal.Services
                                    };
             DataTable ResultTable = null;
             ForestBLL Forest = new ForestBLL();
-            ServiceResult Status = new ServiceResult();
-            Status.AppID = "";
-            Status.Status = "Error";
-            Status.intStatus = 0;            
+            ServiceResult objServiceResult = new ServiceResult();
+            objServiceResult.AppID = "";
+            objServiceResult.Status = "Error";
+            objServiceResult.intStatus = 0;            
             Data.CreatedBy = kioskID;
             Data.CreatedOn = DateTime.Now.ToString();
             Data.JSONData = "";
@@ -48,9 +48,9 @@ namespace CitizenPortal.Services
             {
                 string AppID = "";
                 AppID = ResultTable.Rows[0]["AppID"].ToString();
-                Status.AppID = AppID;
-                Status.Status = "Success";
-                Status.intStatus = 1;
+                objServiceResult.AppID = AppID;
+                objServiceResult.Status = "Success";
+                objServiceResult.intStatus = 1;
                 MailID = ResultTable.Rows[0]["MailID"].ToString();
                 CCMailID = ResultTable.Rows[0]["CCMailID"].ToString();
                 BCCMailID = ResultTable.Rows[0]["BCCMailID"].ToString();
@@ -149,7 +149,7 @@ namespace CitizenPortal.Services
                 SendMail(MailID, CCMailID, BCCMailID, Subject, MsgBody, "2504", ResultTable.Rows[0]["AppID"].ToString(), kioskID);
             }
             JavaScriptSerializer js = new JavaScriptSerializer();
-            var Json = js.Serialize(Status);
+            var Json = js.Serialize(objServiceResult);
             return Json;
         }
         private string GetTreeFelledExemptedXML(string Data)
@@ -255,10 +255,10 @@ namespace CitizenPortal.Services
                                    };
             DataTable ResultTable = null;
             ForestBLL CorpBLL = new ForestBLL();
-            ServiceResult Status = new ServiceResult();
-            Status.AppID = "";
-            Status.Status = "Error";
-            Status.intStatus = 0;
+            ServiceResult objServiceResult = new ServiceResult();
+            objServiceResult.AppID = "";
+            objServiceResult.Status = "Error";
+            objServiceResult.intStatus = 0;
             Data.CreatedBy = kioskID;
             Data.CreatedOn = DateTime.Now.ToString();
             Data.JSONData = "";
@@ -271,9 +271,9 @@ namespace CitizenPortal.Services
             {
                 string AppID = "";
                 AppID = ResultTable.Rows[0]["AppID"].ToString(); 
-                Status.AppID = AppID;
-                Status.Status = "Success";
-                Status.intStatus = 1;
+                objServiceResult.AppID = AppID;
+                objServiceResult.Status = "Success";
+                objServiceResult.intStatus = 1;
                 MailID = ResultTable.Rows[0]["MailID"].ToString();
                 CCMailID = ResultTable.Rows[0]["CCMailID"].ToString();
                 BCCMailID = ResultTable.Rows[0]["BCCMailID"].ToString();
@@ -372,7 +372,7 @@ namespace CitizenPortal.Services
                 }
                 SendMail(MailID, CCMailID, BCCMailID, Subject, MsgBody, "466", ResultTable.Rows[0]["AppID"].ToString(), kioskID);
                 JavaScriptSerializer js = new JavaScriptSerializer();
-            var Json = js.Serialize(Status);
+            var Json = js.Serialize(objServiceResult);
             return Json;
         }
         

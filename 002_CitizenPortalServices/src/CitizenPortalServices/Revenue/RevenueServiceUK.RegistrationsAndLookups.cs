@@ -105,7 +105,7 @@ namespace CitizenPortal.Services
 
 
             DataTable dt = null;
-            string Status = "";
+            string AppID = "";
 
             RentDeedBAL OBJBAL = new RentDeedBAL();
             ServiceResult sr = new ServiceResult { AppID = "", Status = "Error", intStatus = 0 };
@@ -120,8 +120,8 @@ namespace CitizenPortal.Services
             dt = OBJBAL.InsertData(OBJModel, columns);
             if (dt.Rows.Count > 0)
             {
-                Status = dt.Rows[0]["AppID"].ToString();
-                sr.AppID = Status;
+                AppID = dt.Rows[0]["AppID"].ToString();
+                sr.AppID = AppID;
                 sr.Status = "Success";
                 sr.intStatus = 1;
             }
@@ -194,7 +194,7 @@ namespace CitizenPortal.Services
             Data.CreatedOn = System.DateTime.Now.ToString();
             Data.JSONData = "";
             Data.JSONData = new System.Web.Script.Serialization.JavaScriptSerializer().Serialize(Data);
-            Data.TrackerDetailXML = GetAngelingDetailXML(Data.HeirsDXML);
+            Data.TrackerDetailXML = GetAnglingDetailXML(Data.HeirsDXML);
 
             dt = OBJBLL.InsertAnglingData(Data, columns);
             string ResultSt = dt.Rows.Count > 0 ? dt.Rows[0]["Result"].ToString() : "";
@@ -202,9 +202,9 @@ namespace CitizenPortal.Services
             string Subject = "", MailCC = "", MailBCC = "", MailText = "";
             if (dt.Rows.Count > 0)
             {
-                string Status = "";
-                Status = dt.Rows[0]["AppID"].ToString();
-                sr.AppID = Status;
+                string AppID = "";
+                AppID = dt.Rows[0]["AppID"].ToString();
+                sr.AppID = AppID;
                 sr.Status = "Success";
                 sr.intStatus = 1;
 
@@ -357,7 +357,7 @@ namespace CitizenPortal.Services
             };
 
             DataTable dt = null;
-            string Status = "";
+            string AppID = "";
 
             BirthBLL OBJBLL = new BirthBLL();
             ServiceResult sr = new ServiceResult { AppID = "", Status = "Error", intStatus = 0 };
@@ -367,8 +367,8 @@ namespace CitizenPortal.Services
             dt = OBJBLL.Insert(Data, columns);
             if (dt.Rows.Count > 0)
             {
-                Status = dt.Rows[0]["AppID"].ToString();
-                sr.AppID = Status;
+                AppID = dt.Rows[0]["AppID"].ToString();
+                sr.AppID = AppID;
                 sr.Status = "Success";
                 sr.intStatus = 1;
             }
@@ -414,7 +414,7 @@ namespace CitizenPortal.Services
             };
 
             DataTable dt = null;
-            string Status = "";
+            string AppID = "";
 
             DeathBLL OBJBLL = new DeathBLL();
             ServiceResult sr = new ServiceResult { AppID = "", Status = "Error", intStatus = 0 };
@@ -424,8 +424,8 @@ namespace CitizenPortal.Services
             dt = OBJBLL.Insert(Data, columns);
             if (dt.Rows.Count > 0)
             {
-                Status = dt.Rows[0]["AppID"].ToString();
-                sr.AppID = Status;
+                AppID = dt.Rows[0]["AppID"].ToString();
+                sr.AppID = AppID;
                 sr.Status = "Success";
                 sr.intStatus = 1;
             }
@@ -533,7 +533,7 @@ namespace CitizenPortal.Services
             
             for (int i = 0; i < DT1.Rows.Count; i++)
             {
-                Result.Add(string.Format("{0}", DT1.Rows[i]["SvcName"].ToString()));
+                Result.Add(DT1.Rows[i]["SvcName"].ToString());
             }
 
             return Result;

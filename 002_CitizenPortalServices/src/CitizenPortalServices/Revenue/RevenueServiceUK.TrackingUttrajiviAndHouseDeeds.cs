@@ -27,7 +27,7 @@ namespace CitizenPortal.Services
 
             #region Source Code
 
-            string[] args = new string[] { "ServiceID", "Division", "Area", "FromDate", "ToDate",
+            string[] Columns = new string[] { "ServiceID", "Division", "Area", "FromDate", "ToDate",
             "FullName", "FatherSpouseName", "Gender", "Age", "MobileNo", "EmergencyNo",
             "IDProof", "IDProofDetail", "Nationality", "EmailID", "TrackingFee", "JSONData","CreatedBy","TrackerDetailXML","HeirsDXML","TOCode","CircleCode","RangeCode","FDivisioncode" };
 
@@ -46,7 +46,7 @@ namespace CitizenPortal.Services
             Data.JSONData = new JavaScriptSerializer().Serialize(Data);
             Data.TrackerDetailXML = GetTrackerDetailXML(Data.HeirsDXML);
        
-            dt = ObjForestBLL.InsertTrackingData(Data, args);
+            dt = ObjForestBLL.InsertTrackingData(Data, Columns);
             var XMLresult = dt.Rows.Count > 0 ? dt.Rows[0]["Result"].ToString() : "";
 
             String Email = "";
@@ -180,7 +180,7 @@ namespace CitizenPortal.Services
 
             #region Source Code
 
-            string[] args = new string[] { "AadhaarNumber", "FullName", "FHName", "MotherName", "Gender",
+            string[] Columns = new string[] { "AadhaarNumber", "FullName", "FHName", "MotherName", "Gender",
             "MobileNo", "EmailId" , "Occupation" , "MonthlyIncome" , "IncomeInWords","Address1" , "Address2" ,
             "IState" , "IDistrict" , "IBlock" , "IPanchayat" , "Pincode" , "ProfileID","CreatedBy"};
 
@@ -193,7 +193,7 @@ namespace CitizenPortal.Services
             objoutput.intStatus = 0;
 
             ObjUKIncomeCertificate_DT.CreatedBy = KioskID;
-            dt = ObjUKIncomeCertificateBLL.InsertUKInComeCertificate(ObjUKIncomeCertificate_DT,args);
+            dt = ObjUKIncomeCertificateBLL.InsertUKInComeCertificate(ObjUKIncomeCertificate_DT,Columns);
 
             if (dt.Rows.Count > 0)
             {
@@ -223,7 +223,7 @@ namespace CitizenPortal.Services
 
             #region Source Code
 
-            string[] args = new string[] {"ServiceID","ProfileID","ApplicantName","FatherName","MotherName",
+            string[] Columns = new string[] {"ServiceID","ProfileID","ApplicantName","FatherName","MotherName",
                 "Gender","AadhaarNo","MobileNo","DOB","Relation","EmailID","Area","FullAddress1","FullAddress2", "RoadStreetName",
                 "Landmark","Locality","State","District","Block","Panchayat","Pincode","DeceasedName",
     "DeceasedFatherName", "PlaceOfDeath","DeceasedGender","CreatedBy","DeceasedDeathDate","DeceasedMobileNo","DeceasedArea",
@@ -244,7 +244,7 @@ namespace CitizenPortal.Services
             Data.JSONData = "";
             Data.JSONData = new JavaScriptSerializer().Serialize(Data);
           
-            dt = ObjForestBLL.InsertUttrajiviCertificateData(Data, args);
+            dt = ObjForestBLL.InsertUttrajiviCertificateData(Data, Columns);
             var XMLresult = dt.Rows.Count > 0 ? dt.Rows[0]["Result"].ToString() : "";
 
             String Email = "";
@@ -427,7 +427,7 @@ namespace CitizenPortal.Services
             #region Source Code
 
             CitizenPortalLib.BLL.SaleofHouseBLL objSaleofHouseBLL = new CitizenPortalLib.BLL.SaleofHouseBLL();
-            string[] args = new string[] {
+            string[] Columns = new string[] {
              "DistrictName", "TalukaName", "VerificationTypeID", "VendeeAadhaarUIDNumber", "VendeeAadhaarVerified", "VendorAadhaarUIDNumber",
             "VendorAadhaarVerified", "VendeeName", "VendeeDOB", "VendeeGenderID", "VendeeEmail", "VendeeMobile", "VendeePresentAddress",
             "VendeeStateID", "VendeeDistID", "VendeeDistBlockID", "VendeePinCode", "VendorName", "VendorDOB", "VendorGenderID",
@@ -454,7 +454,7 @@ namespace CitizenPortal.Services
             OBJModel.AppID = "";
             OBJModel.IsVarified = false;
        
-            dt = objSaleofHouseBLL.InsertData(OBJModel, args);
+            dt = objSaleofHouseBLL.InsertData(OBJModel, Columns);
 
             if (dt.Rows.Count > 0)
             {
@@ -483,10 +483,10 @@ namespace CitizenPortal.Services
             var KioskID = GetKioskID(session);
 
             #region Source Code
-            CitizenPortalLib.BLL.SaleofHouseBLL objInstanceRentDeedBAL = new CitizenPortalLib.BLL.SaleofHouseBLL();
+            CitizenPortalLib.BLL.SaleofHouseBLL objSaleofHouseBLL = new CitizenPortalLib.BLL.SaleofHouseBLL();
             DataTable dt = null;
             CitizenPortalLib.DataStructs.SaleOfHouseResult_DT objSaleOfHouseResult_DT = new CitizenPortalLib.DataStructs.SaleOfHouseResult_DT();
-            dt = objInstanceRentDeedBAL.HouseSaleDTL(AppID, UID);
+            dt = objSaleofHouseBLL.HouseSaleDTL(AppID, UID);
 
             if (dt.Rows.Count > 0)
             {

@@ -42,9 +42,9 @@ namespace CitizenPortal.Services
         public string GetDistrict(string prefix,string StateCode)
         {
 
-            System.Data.DataTable lstState = new GrievanceBLL().GetDistrict(StateCode);
+            System.Data.DataTable lstDistrict = new GrievanceBLL().GetDistrict(StateCode);
             List<object> iData = new List<object>();
-            using (DataTableReader dr = lstState.CreateDataReader())
+            using (DataTableReader dr = lstDistrict.CreateDataReader())
             {
                 while (dr.Read())
                 {
@@ -56,9 +56,9 @@ namespace CitizenPortal.Services
         public string GetBlock(string prefix, string DistrictCode)
         {
 
-            System.Data.DataTable lstState = new GrievanceBLL().GetBlock(DistrictCode);
+            System.Data.DataTable lstBlock = new GrievanceBLL().GetBlock(DistrictCode);
             List<object> iData = new List<object>();
-            using (DataTableReader dr = lstState.CreateDataReader())
+            using (DataTableReader dr = lstBlock.CreateDataReader())
             {
                 while (dr.Read())
                 {
@@ -70,9 +70,9 @@ namespace CitizenPortal.Services
         }
         public string GetPanchayat(string prefix, string SubDistrictCode)
         {
-            System.Data.DataTable lstState = new GrievanceBLL().GetPanchayat(SubDistrictCode);
+            System.Data.DataTable lstPanchayat = new GrievanceBLL().GetPanchayat(SubDistrictCode);
             List<object> iData = new List<object>();
-            using (DataTableReader dr = lstState.CreateDataReader())
+            using (DataTableReader dr = lstPanchayat.CreateDataReader())
             {
                 while (dr.Read())
                 {

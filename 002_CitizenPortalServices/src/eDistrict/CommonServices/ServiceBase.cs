@@ -20,9 +20,7 @@ namespace CitizenPortal.Services
 
         protected string GetKioskID(List<Tuple<string, string>> SessionTuple)
         {
-            string UserType = GetTupleValue(SessionTuple, "UserType");
-            string KiosKID = GetTupleValue(SessionTuple, "ID");
-            return KiosKID;
+            return GetTupleValue(SessionTuple, "ID");
         }
         protected string GetTupleValue(List<Tuple<string, string>> SessionTuple, string Key)
         {
@@ -40,14 +38,14 @@ namespace CitizenPortal.Services
         protected void SendSMS(string MobileNo, string Message)
         {
            
-                 EMailSMS SendSMS = new EMailSMS();
-                 SendSMS.sendsms(MobileNo, Message, "NOTAPPLICABLE");
+                 EMailSMS objSMS = new EMailSMS();
+                 objSMS.sendsms(MobileNo, Message, "NOTAPPLICABLE");
         }
         protected void SendSMS(string MobileNo, string Message, string ServiceID, string ApplicationID, string ProfileID )
         {
 
-            EMailSMS SendSMS = new EMailSMS();
-            SendSMS.sendsms(MobileNo, Message, ServiceID, ApplicationID, ProfileID);
+            EMailSMS objSMS = new EMailSMS();
+            objSMS.sendsms(MobileNo, Message, ServiceID, ApplicationID, ProfileID);
         }
         protected void SendMail(string MailID, string CCMailID,string BCCMailID, string Subject, string MailText, string ServiceID, string ApplicationID, string ProfileID)
         {
