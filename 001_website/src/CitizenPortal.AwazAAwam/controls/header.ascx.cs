@@ -8,7 +8,7 @@ namespace CitizenPortal.AwazAAwam.controls
     public partial class header : System.Web.UI.UserControl
     {
 
-        CitizenPortalLib.BLL.G2GDashboardBLL m_GrievanceBLL = new CitizenPortalLib.BLL.G2GDashboardBLL();
+        CitizenPortalLib.BLL.G2GDashboardBLL m_G2GDashboardBll = new CitizenPortalLib.BLL.G2GDashboardBLL();
 
         protected void Page_Load(object sender, EventArgs e)
         {

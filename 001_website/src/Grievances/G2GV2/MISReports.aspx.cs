@@ -18,9 +18,9 @@ namespace CitizenPortal.WebApp.G2GV2
     {
         private DataSet m_ReportData;
 
-        private String ConnString = System.Configuration.ConfigurationManager.ConnectionStrings["MasterDB"].ConnectionString.ToString();
+        private String ConnString = System.Configuration.ConfigurationManager.ConnectionStrings["MasterDB"].ConnectionString;
 
-        private String ConnStringReportMIS = System.Configuration.ConfigurationManager.ConnectionStrings["MasterDB"].ConnectionString.ToString();
+        private String ConnStringReportMIS = System.Configuration.ConfigurationManager.ConnectionStrings["MasterDB"].ConnectionString;
         
         private string m_Role;
 
@@ -74,10 +74,10 @@ namespace CitizenPortal.WebApp.G2GV2
                     ScriptManager.RegisterClientScriptBlock(Page, GetType(), "Message", "alert('Please Enter To Date!');", true);
                     return;
                 }
-                DateTime toDate = Convert.ToDateTime(txtfrmdate.Text);
-                DateTime fromDate = Convert.ToDateTime(txttodate.Text);
+                DateTime fromDate = Convert.ToDateTime(txtfrmdate.Text);
+                DateTime toDate = Convert.ToDateTime(txttodate.Text);
 
-                if (toDate.CompareTo(fromDate) > 0)
+                if (fromDate.CompareTo(toDate) > 0)
                 {
                     ScriptManager.RegisterClientScriptBlock(Page, GetType(), "Message", "alert('From date must be less than equal to ToDate!');", true);
                     return;
@@ -169,7 +169,6 @@ namespace CitizenPortal.WebApp.G2GV2
         {
             String Conn = ConnString;
 
-            String SQLQuery = SqlQuery;
 
             DataSet ds = new DataSet();
 
@@ -177,7 +176,7 @@ namespace CitizenPortal.WebApp.G2GV2
             {
                 try
                 {
-                    MySqlDataAdapter rptDataAdapter = new MySqlDataAdapter(SQLQuery, Con);
+                    MySqlDataAdapter rptDataAdapter = new MySqlDataAdapter(SqlQuery, Con);
 
                     rptDataAdapter.SelectCommand.CommandTimeout = 3000;
 
@@ -203,7 +202,6 @@ namespace CitizenPortal.WebApp.G2GV2
                 Conn = ConnString;
             }
 
-            String SQLQuery = SqlQuery;
 
             DataSet ds = new DataSet();
 
@@ -211,7 +209,7 @@ namespace CitizenPortal.WebApp.G2GV2
             {
                 try
                 {
-                    MySqlDataAdapter rptDataAdapter = new MySqlDataAdapter(SQLQuery, Con);
+                    MySqlDataAdapter rptDataAdapter = new MySqlDataAdapter(SqlQuery, Con);
 
                     rptDataAdapter.SelectCommand.CommandTimeout = 3000;
 
@@ -356,7 +354,6 @@ namespace CitizenPortal.WebApp.G2GV2
 
             int ChartWidth;
 
-            var aa = new DataView();
 
             String SectionID = "";
 
@@ -408,7 +405,7 @@ namespace CitizenPortal.WebApp.G2GV2
 
             if (IsStoredProcedure == "1")
             {
-                Dist = ((ListEditItem)ASPxComboBoxDistrict.SelectedItem).Value.ToString();
+                Dist = ASPxComboBoxDistrict.SelectedItem.Value.ToString();
 
                 m_ReportData = ExecuteReportQueryV2(SourceView, IsRealTime, Convert.ToDateTime(txtfrmdate.Text).ToString("yyyy-MM-dd"), Convert.ToDateTime(txttodate.Text).ToString("yyyy-MM-dd"), "", ReportID, Dist);
             }
@@ -453,7 +450,6 @@ namespace CitizenPortal.WebApp.G2GV2
             {
                 pTargetPlaceholder.Controls.Add(new LiteralControl("<table width='100%' cellpadding='0' cellspacing='0' style='margin:0 auto; height:100%;'><tr>"));
 
-                var xx = dsCharts.Tables[0].DefaultView;
 
                 if (!String.IsNullOrEmpty(dsReportDetails.Tables[0].Rows[i]["Section1"].ToString()))
                 {
@@ -526,7 +522,6 @@ namespace CitizenPortal.WebApp.G2GV2
 
             int ChartWidth;
 
-            var aa = new DataView();
 
             String SectionID = null;
 
@@ -611,7 +606,6 @@ namespace CitizenPortal.WebApp.G2GV2
             {
                 pTargetPlaceholder.Controls.Add(new LiteralControl("<table width='100%' cellpadding='0' cellspacing='0' style='margin:0 auto 0 20px'><tr>"));
 
-                var xx = dsCharts.Tables[0].DefaultView;
 
                 if (!String.IsNullOrEmpty(dsReportDetails.Tables[0].Rows[i]["Section1"].ToString()))
                 {
@@ -711,9 +705,7 @@ namespace CitizenPortal.WebApp.G2GV2
 
         DataSet GetDataSource()
         {
-            DataSet ds = null;
-            ds = m_ReportData;
-            return ds;
+            return m_ReportData;
         }
 
         private String GetReportQuery(String ReportID, string SourceView, string DateFilterCol, string IsFunction)
@@ -814,11 +806,11 @@ namespace CitizenPortal.WebApp.G2GV2
                 int dayweek = (int)Convert.ToDateTime(ASPxDateEdit1.Text).DayOfWeek;
                 dayweek = (dayweek + 6) % 7;
 
-                DateTime dateselected1 = Convert.ToDateTime(ASPxDateEdit1.Text).AddDays(-dayweek);
-                DateTime dateselstart = dateselected1.AddDays(6);
+                DateTime startOfWeek = Convert.ToDateTime(ASPxDateEdit1.Text).AddDays(-dayweek);
+                DateTime endOfWeek = startOfWeek.AddDays(6);
 
-                txtfrmdate.Date = dateselected1;
-                txttodate.Date = dateselstart;
+                txtfrmdate.Date = startOfWeek;
+                txttodate.Date = endOfWeek;
             }
             else if (Convert.ToString(ASPxComboBox1.Value) == "3")
             {
@@ -842,7 +834,7 @@ namespace CitizenPortal.WebApp.G2GV2
 
                     resSToDate = new DateTime(Convert.ToDateTime(ASPxDateEdit1.Text).Year, month, 1).AddMonths(1);
 
-                    resSToDate = Convert.ToDateTime(resSToDate).AddDays(-1);
+                    resSToDate = resSToDate.AddDays(-1);
                 }
 
                 txtfrmdate.Date = resSFromDate;
@@ -853,11 +845,11 @@ namespace CitizenPortal.WebApp.G2GV2
                 txtfrmdate.Text = "";
                 txttodate.Text = "";
 
-                var tttt = new DateTime(Convert.ToDateTime(ASPxDateEdit1.Text).Year, Convert.ToDateTime(ASPxDateEdit1.Text).Month, 1);
-                var tttt1 = tttt.AddMonths(1).AddDays(-1);
+                var startOfMonth = new DateTime(Convert.ToDateTime(ASPxDateEdit1.Text).Year, Convert.ToDateTime(ASPxDateEdit1.Text).Month, 1);
+                var endOfMonth = startOfMonth.AddMonths(1).AddDays(-1);
 
-                txtfrmdate.Date = tttt;
-                txttodate.Date = tttt1;
+                txtfrmdate.Date = startOfMonth;
+                txttodate.Date = endOfMonth;
             }
             else if (Convert.ToString(ASPxComboBox1.Value) == "5")
             {
@@ -877,13 +869,13 @@ namespace CitizenPortal.WebApp.G2GV2
                 txtfrmdate.Text = "";
                 txttodate.Text = "";
 
-                var quarterNumber = Convert.ToInt32(Math.Ceiling(Convert.ToDateTime(ASPxDateEdit1.Text).Month / 6m));
+                var halfNumber = Convert.ToInt32(Math.Ceiling(Convert.ToDateTime(ASPxDateEdit1.Text).Month / 6m));
 
-                DateTime startOfQuarter = new DateTime(Convert.ToDateTime(ASPxDateEdit1.Text).Year, ((quarterNumber - 1) * 6) + 1, 1);
-                DateTime endOfQuarter = startOfQuarter.AddMonths(6).AddDays(-1);
+                DateTime startOfHalf = new DateTime(Convert.ToDateTime(ASPxDateEdit1.Text).Year, ((halfNumber - 1) * 6) + 1, 1);
+                DateTime endOfHalf = startOfHalf.AddMonths(6).AddDays(-1);
 
-                txtfrmdate.Date = startOfQuarter;
-                txttodate.Date = endOfQuarter;
+                txtfrmdate.Date = startOfHalf;
+                txttodate.Date = endOfHalf;
             }
             else if (Convert.ToString(ASPxComboBox1.Value) == "7")
             {
@@ -891,13 +883,13 @@ namespace CitizenPortal.WebApp.G2GV2
                 txtfrmdate.Text = "";
                 txttodate.Text = "";
 
-                var tttt = new DateTime(Convert.ToDateTime(ASPxDateEdit1.Text).AddMonths(-3).Year, 4, 1);
+                var startOfYear = new DateTime(Convert.ToDateTime(ASPxDateEdit1.Text).AddMonths(-3).Year, 4, 1);
 
-                var tttt1 = tttt.AddYears(1).AddDays(-1);
+                var endOfYear = startOfYear.AddYears(1).AddDays(-1);
 
 
-                txtfrmdate.Date = tttt;
-                txttodate.Date = tttt1;
+                txtfrmdate.Date = startOfYear;
+                txttodate.Date = endOfYear;
             }
         }
 

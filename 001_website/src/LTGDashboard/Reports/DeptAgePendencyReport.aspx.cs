@@ -75,7 +75,7 @@ namespace CitizenPortal.LTGDashboard
 
                 /*---AS ( Higher Education ) - Start----*/
 
-                DataResult = objBLL.GetDeptData("15", LoginID, null, null);
+                DataResult = objBLL.GetDeptData(Flag, LoginID, null, null);
 
                 /*---AS ( Higher Education ) - End -----*/
 

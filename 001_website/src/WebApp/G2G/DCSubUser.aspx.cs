@@ -50,8 +50,8 @@ namespace CitizenPortal.WebApp.G2G
         [WebMethod]
         public static string GetDept_DCUser()
         {
-                GrievanceBLL obj1 = new GrievanceBLL();
-                return JsonConvert.SerializeObject(obj1.BindDept_DCUser("").Tables[0], Formatting.Indented);
+                GrievanceBLL objGrievanceBLL = new GrievanceBLL();
+                return JsonConvert.SerializeObject(objGrievanceBLL.BindDept_DCUser("").Tables[0], Formatting.Indented);
 
         }
     }

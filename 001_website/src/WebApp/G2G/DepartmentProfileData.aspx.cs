@@ -13,7 +13,7 @@ namespace CitizenPortal.WebApp.G2G
 {
     public partial class DepartmentProfileData : BasePage
     {
-        private LoginBLL m_G2GDashboardBLL = new LoginBLL();    
+        private LoginBLL m_LoginBLL = new LoginBLL();    
         private string LoginID = "";
 
         protected void Page_Load(object sender, EventArgs e)
@@ -29,7 +29,7 @@ namespace CitizenPortal.WebApp.G2G
         {
             DataTable dtdynamicData = null;
 
-            dtdynamicData = m_G2GDashboardBLL.GetDeptProfileData();
+            dtdynamicData = m_LoginBLL.GetDeptProfileData();
 
             grdView.DataSource = dtdynamicData;
             grdView.DataBind();

@@ -20,7 +20,7 @@ namespace CitizenPortal.WebApp.G2G
     {
         private G2GDashboardBLL m_G2GDashboardBll = new G2GDashboardBLL();
 
-        private LoginBLL m_G2GDashboardBLL = new LoginBLL();
+        private LoginBLL m_LoginBLL = new LoginBLL();
         protected void Page_Load(object sender, EventArgs e)
         {
 
@@ -44,7 +44,7 @@ namespace CitizenPortal.WebApp.G2G
         {
             DataTable dtdynamicData = null;
 
-            dtdynamicData = m_G2GDashboardBLL.GetDeptGrievanceSummary(G2GUser, FromDate, ToDate, Department);
+            dtdynamicData = m_LoginBLL.GetDeptGrievanceSummary(G2GUser, FromDate, ToDate, Department);
 
             grdView.DataSource = dtdynamicData;
             grdView.DataBind();
@@ -75,19 +75,19 @@ namespace CitizenPortal.WebApp.G2G
                 Department = ddlDepartment.SelectedValue;
             }
             
-            DataTable dtdynamicData = m_G2GDashboardBLL.GetDeptGrievanceSummary("Clerk", FromDate, ToDate, Department);
+            DataTable dtdynamicData = m_LoginBLL.GetDeptGrievanceSummary("Clerk", FromDate, ToDate, Department);
             grdView.DataSource = dtdynamicData;
             grdView.DataBind();
         }
         [WebMethod]
         public static string GetData(string Dept,string Status)
         {
-            LoginBLL G2GDashboardBLL = new LoginBLL();
+            LoginBLL objLoginBll = new LoginBLL();
             if (Dept == "1")
             {
                 Status = "Pending";
             }
-            DataTable dt = G2GDashboardBLL.GetDeptSummaryDataBasedOnDeptName(Dept, Status);
+            DataTable dt = objLoginBll.GetDeptSummaryDataBasedOnDeptName(Dept, Status);
 
             return JsonConvert.SerializeObject(dt, Formatting.Indented);
         }

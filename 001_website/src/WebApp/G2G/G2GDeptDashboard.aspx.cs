@@ -20,7 +20,7 @@ namespace CitizenPortal.WebApp.G2G
 {
     public partial class G2GDeptDashboard : BasePage
     {
-        private LoginBLL m_G2GDashboardBLL = new LoginBLL();
+        private LoginBLL m_LoginBLL = new LoginBLL();
         private G2GDashboardBLL m_G2GDashboardBll = new G2GDashboardBLL();
         protected void Page_Load(object sender, EventArgs e)
         {
@@ -31,7 +31,7 @@ namespace CitizenPortal.WebApp.G2G
         {
             DataTable dt = null;
 
-            dt = m_G2GDashboardBLL.GetDeptDetails(Session["LoginID"].ToString());
+            dt = m_LoginBLL.GetDeptDetails(Session["LoginID"].ToString());
 
             if (dt.Rows.Count > 0)
             {
@@ -61,9 +61,9 @@ namespace CitizenPortal.WebApp.G2G
 
         protected void CountApplications()
         {
-            G2GDashboardBLL objNonPGBll = new G2GDashboardBLL();
+            G2GDashboardBLL objG2GDashboardBll = new G2GDashboardBLL();
             DataTable dt = null;
-            dt = objNonPGBll.countApplicationNo(Session["LoginID"].ToString());
+            dt = objG2GDashboardBll.countApplicationNo(Session["LoginID"].ToString());
             lblTotalApplications.Text = dt.Rows[0]["Total Applications"].ToString();
             lblOpenApplications.Text = dt.Rows[0]["Open Applications"].ToString();
             lblCloseApplications.Text = dt.Rows[0]["Close  Applications"].ToString();
@@ -76,16 +76,16 @@ namespace CitizenPortal.WebApp.G2G
             txtFromDate.Text = System.DateTime.Now.ToString("dd/MM/yyyy");
             DataTable dtdynamicData = null;
 
-            dtdynamicData = m_G2GDashboardBLL.GetG2GDashboard(LoginID, Department);
+            dtdynamicData = m_LoginBLL.GetG2GDashboard(LoginID, Department);
 
             grdView.DataSource = dtdynamicData;
             grdView.DataBind();
         }
         protected void GetGrievnceDeptData()
         {
-            G2GDashboardBLL objNonPGBll = new G2GDashboardBLL();
+            G2GDashboardBLL objG2GDashboardBll = new G2GDashboardBLL();
             DataTable dt = null;
-            dt = objNonPGBll.GetGrievnceDeptData();
+            dt = objG2GDashboardBll.GetGrievnceDeptData();
             ddlDepartment.DataValueField = "DeptID";
             ddlDepartment.DataTextField = "DepartmentName";
             ddlDepartment.DataSource = dt;
@@ -224,9 +224,9 @@ namespace CitizenPortal.WebApp.G2G
             string LoginId = HttpContext.Current.Session["LoginID"].ToString();
             int Department = Convert.ToInt32(HttpContext.Current.Session["Department"].ToString());
 
-            LoginBLL G2GDashboardBLL = new LoginBLL();
+            LoginBLL objLoginBll = new LoginBLL();
 
-            return JsonConvert.SerializeObject(G2GDashboardBLL.GetG2GDashboard(LoginId, Department), Formatting.Indented);
+            return JsonConvert.SerializeObject(objLoginBll.GetG2GDashboard(LoginId, Department), Formatting.Indented);
         }
 
         protected void ExportToExcel(object sender, EventArgs e)
@@ -234,7 +234,7 @@ namespace CitizenPortal.WebApp.G2G
             DataTable gvDT = null;
             if (ddlDepartment.SelectedItem.Text == "--Select--" && ddlStatus.SelectedItem.Text == "--Select--" && txtFromDate.Text =="" && txtToDate.Text =="" && txtAppID.Text=="")
             {
-                gvDT = m_G2GDashboardBLL.GetG2GDashboard(Session["LoginID"].ToString(), 0);
+                gvDT = m_LoginBLL.GetG2GDashboard(Session["LoginID"].ToString(), 0);
                 gvDT.Columns.RemoveAt(0);
                 gvDT.Columns.RemoveAt(0);
                 gvDT.Columns.RemoveAt(9);
@@ -342,7 +342,7 @@ namespace CitizenPortal.WebApp.G2G
         protected void lnkDeptReg_Click(object sender, EventArgs e)
         {
             DataTable dt = null;
-            dt = m_G2GDashboardBLL.GetDeptDetails(Session["LoginID"].ToString());
+            dt = m_LoginBLL.GetDeptDetails(Session["LoginID"].ToString());
             if (dt.Rows.Count > 0)
             {
                 Response.Redirect("/WebApp/G2G/DeptRegistration.aspx?HODName=" + lblHODName.Text + "&MobileNo=" + lblMobileNo.Text + "&NodalOfficerName=" + lblNodalOfficerName.Text + "&ContactInfo=" + lblContactInfo.Text + "&EmailID=" + lblEmailID.Text + "");

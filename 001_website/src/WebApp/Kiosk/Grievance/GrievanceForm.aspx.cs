@@ -245,14 +245,14 @@ namespace CitizenPortal.WebApp.Kiosk.Grievance
             }
 
             if (txtGrievance.Text == "" || txtGrievance.Text == null) { txtGrievance.BorderColor = System.Drawing.Color.Red; ScriptManager.RegisterStartupScript(this, this.GetType(), "alert", "alert('Please Enter Grievance Detail!');", true); return; } else { txtGrievance.BorderColor = System.Drawing.Color.White; }
-            string str1 = "";
+            string LodgedEarlier = "";
             if (rbtnNo.Checked)
             {
-                str1 = "No";
+                LodgedEarlier = "No";
             }
             else
             {
-                str1 = "Yes";
+                LodgedEarlier = "Yes";
             }
             string[] ColumnsToBeSelected = new string[] { "Department",
                                                           "GrievanceType",
@@ -284,61 +284,61 @@ namespace CitizenPortal.WebApp.Kiosk.Grievance
                                                           "Jurisdiction",
 
             };
-            Grievance_DT objGeriv = new Grievance_DT();
-            objGeriv.Department = ddlDeptType.SelectedValue;
-            objGeriv.GrievanceType = ddlGrievancetype.SelectedValue;
-            objGeriv.CitizenType = ddlCitizenType.SelectedItem.ToString();
-            objGeriv.ApplicantName = txtAppName.Text.ToString();
-            objGeriv.Gender = ddlGender.SelectedItem.ToString();
-            objGeriv.MobileNo = txtMobileNo.Text.ToString();
-            objGeriv.EmailID = txtEmailId.Text.ToString();
-            objGeriv.Address1 = txtAddressLine1.Text.ToString();
-            objGeriv.Address2 = txtAddressLine2.Text.ToString();
-            objGeriv.Constituency = ddlConstituency.SelectedValue.ToString();
-            objGeriv.Country = "88";
+            Grievance_DT objGrievance = new Grievance_DT();
+            objGrievance.Department = ddlDeptType.SelectedValue;
+            objGrievance.GrievanceType = ddlGrievancetype.SelectedValue;
+            objGrievance.CitizenType = ddlCitizenType.SelectedItem.ToString();
+            objGrievance.ApplicantName = txtAppName.Text;
+            objGrievance.Gender = ddlGender.SelectedItem.ToString();
+            objGrievance.MobileNo = txtMobileNo.Text;
+            objGrievance.EmailID = txtEmailId.Text;
+            objGrievance.Address1 = txtAddressLine1.Text;
+            objGrievance.Address2 = txtAddressLine2.Text;
+            objGrievance.Constituency = ddlConstituency.SelectedValue;
+            objGrievance.Country = "88";
 
-            objGeriv.StateCode = "02";
+            objGrievance.StateCode = "02";
             if (m_DeptUser)
             {
-                objGeriv.CreatedBy = LoginID;
+                objGrievance.CreatedBy = LoginID;
             }
             else
             {
-                objGeriv.CreatedBy = txtAppName.Text;
+                objGrievance.CreatedBy = txtAppName.Text;
             }
 
-            if (ddlDistrict.SelectedValue.ToString() == "-Select-")
+            if (ddlDistrict.SelectedValue == "-Select-")
             {
-                objGeriv.DistrictCode = "0";
-                objGeriv.OtherDistrict = txtDistrict.Text;
+                objGrievance.DistrictCode = "0";
+                objGrievance.OtherDistrict = txtDistrict.Text;
             }
             else
             {
-                objGeriv.OtherDistrict = "";
-                objGeriv.DistrictCode = ddlDistrict.SelectedValue;
+                objGrievance.OtherDistrict = "";
+                objGrievance.DistrictCode = ddlDistrict.SelectedValue;
             }
 
-            objGeriv.Pincode = txtPincode.Text.ToString();
-            objGeriv.GrievanceDetail = txtGrievance.Text.ToString();
-            objGeriv.LodgedEarlier = str1;
-            objGeriv.GrievanceID = txtGrievanceID.Text.ToString();
-            objGeriv.GrievanceDate = txtDateOfGrievance.Text.ToString();
-            objGeriv.GrievanceMobile = txtGrievanceMobileNo.Text.ToString();
-            objGeriv.Age = txtToDate.Text;
-            objGeriv.Region = ddlRegion.SelectedItem.ToString() == "-Select-" ? "Others" : ddlRegion.SelectedValue.ToString();
+            objGrievance.Pincode = txtPincode.Text;
+            objGrievance.GrievanceDetail = txtGrievance.Text;
+            objGrievance.LodgedEarlier = LodgedEarlier;
+            objGrievance.GrievanceID = txtGrievanceID.Text;
+            objGrievance.GrievanceDate = txtDateOfGrievance.Text;
+            objGrievance.GrievanceMobile = txtGrievanceMobileNo.Text;
+            objGrievance.Age = txtToDate.Text;
+            objGrievance.Region = ddlRegion.SelectedItem.ToString() == "-Select-" ? "Others" : ddlRegion.SelectedValue;
 
-            objGeriv.Jurisdiction = ddlDC.SelectedItem.Value;
+            objGrievance.Jurisdiction = ddlDC.SelectedItem.Value;
 
             string sSavePath = (FU1.PostedFile == null) ? "" : FU1.PostedFile.FileName;
             if (sSavePath == "")
             {
-                objGeriv.UploadedFile = null;
+                objGrievance.UploadedFile = null;
                 JavaScriptSerializer serializer = new JavaScriptSerializer();
-                objGeriv.JSONData = serializer.Serialize(objGeriv);
+                objGrievance.JSONData = serializer.Serialize(objGrievance);
             }
             else if (sSavePath != "")
             {
-                string sDirName = GetValidFileName(txtMobileNo.Text.ToString()) + "_" + DateTime.Now.ToString("dd_MM_yyyy_hh_mm_ss");
+                string sDirName = GetValidFileName(txtMobileNo.Text) + "_" + DateTime.Now.ToString("dd_MM_yyyy_hh_mm_ss");
                 sSavePath = Path.GetFileName(sSavePath);
                 sSavePath = GetValidFileName(sSavePath);
                 string sExtension = Path.GetExtension(sSavePath);
@@ -360,9 +360,9 @@ namespace CitizenPortal.WebApp.Kiosk.Grievance
                 sFilePath = sPath + "//" + sSavePath;
                 FU1.PostedFile.SaveAs(File);
                 HFFile.Value = File;
-                objGeriv.UploadedFile = sFilePath;
+                objGrievance.UploadedFile = sFilePath;
                 JavaScriptSerializer serializer = new JavaScriptSerializer();
-                objGeriv.JSONData = serializer.Serialize(objGeriv);
+                objGrievance.JSONData = serializer.Serialize(objGrievance);
             }
             if (Session["LoginCaptchaTest"].ToString() != txtCaptchaCode.Text.Trim())
             {
@@ -375,7 +375,7 @@ namespace CitizenPortal.WebApp.Kiosk.Grievance
             try
             {
 
-                dt = m_GrievanceBLL.InsertGrievance(objGeriv, ColumnsToBeSelected);
+                dt = m_GrievanceBLL.InsertGrievance(objGrievance, ColumnsToBeSelected);
                 string Str = "";
                 if (dt != null && dt.Rows.Count > 0 && dt.Rows[0]["Result"].ToString() == "1")
                 {
@@ -476,8 +476,7 @@ namespace CitizenPortal.WebApp.Kiosk.Grievance
                 return;
             }
             string Msg;
-            int val = iCntImg;
-            switch (val)
+            switch (iCntImg)
             {
                 case 1:
                     GenerateOTP();
@@ -683,17 +682,15 @@ namespace CitizenPortal.WebApp.Kiosk.Grievance
         {
             string file = System.Text.Encoding.ASCII.GetString(data).Substring(0, 16);
 
-            if (file.Substring(8, 2).ToString().ToLower() != "if" && file.Substring(0, 3).ToString().ToLower() != "gif" && file.Substring(0, 2).ToString().ToLower() != "bm"
-                && file.Substring(0, 2).ToString().ToLower() != "png" && file.Substring(0, 2).ToString().ToLower() != "ii")
+            if (file.Substring(8, 2).ToLower() != "if" && file.Substring(0, 3).ToLower() != "gif" && file.Substring(0, 2).ToLower() != "bm"
+                && file.Substring(0, 2).ToLower() != "png" && file.Substring(0, 2).ToLower() != "ii")
             {
 
                 FU.PostedFile.InputStream.Close();
-                file = null;
                 return false;
             }
             else
             {
-                file = null;
                 return true;
             }
         }
