@@ -146,8 +146,7 @@ namespace CitizenPortal.Services
                 MailBody = MailBody.Replace("@AppID", WebUtility.HtmlEncode(dtstatus.Rows[0]["AppID"].ToString())).Replace("@Name", WebUtility.HtmlEncode(dtstatus.Rows[0]["Name"].ToString()));
                 SendMail(MailID,CCMailID, BCCMailID, Subject, MailBody, "467", dtstatus.Rows[0]["AppID"].ToString(),_Kioskid );
             }
-            var json = new JavaScriptSerializer().Serialize(objResult);
-            return json;
+            return new JavaScriptSerializer().Serialize(objResult);
         }
 
         public string InsertConstructionNocData(ConstructionNoc_DT Data)
@@ -283,8 +282,7 @@ namespace CitizenPortal.Services
                 MailBody = MailBody.Replace("@AppID", WebUtility.HtmlEncode(dtstatus.Rows[0]["AppID"].ToString())).Replace("@Name", WebUtility.HtmlEncode(dtstatus.Rows[0]["Name"].ToString()));
                 SendMail(MailID, CCMailID, BCCMailID, Subject, MailBody, "2504", dtstatus.Rows[0]["AppID"].ToString(),_Kioskid );
             }
-            var json = new JavaScriptSerializer().Serialize(objResult);
-            return json;
+            return new JavaScriptSerializer().Serialize(objResult);
         }
     }
 }

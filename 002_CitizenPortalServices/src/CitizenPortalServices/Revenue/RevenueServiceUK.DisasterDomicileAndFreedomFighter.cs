@@ -175,12 +175,7 @@ namespace CitizenPortal.Services
 
             }
 
-            string returnResult = "";
-            var JsonSerializer = new JavaScriptSerializer();
-
-            returnResult = JsonSerializer.Serialize(objServiceResult);
-
-            return returnResult;
+            return new JavaScriptSerializer().Serialize(objServiceResult);
         }
 
         /// <summary>
@@ -217,12 +212,7 @@ namespace CitizenPortal.Services
                 objServiceResult.intStatus = 1;
             }
 
-            string returnResult = "";
-            var JsonSerializer = new JavaScriptSerializer();
-
-            returnResult = JsonSerializer.Serialize(objServiceResult);
-
-            return returnResult;
+            return new JavaScriptSerializer().Serialize(objServiceResult);
         }
 
         /// <summary>
@@ -374,12 +364,7 @@ namespace CitizenPortal.Services
 
             }
 
-            string returnResult = "";
-            var JsonSerializer = new JavaScriptSerializer();
-
-            returnResult = JsonSerializer.Serialize(objServiceResult);
-
-            return returnResult;
+            return new JavaScriptSerializer().Serialize(objServiceResult);
         }
     }
 }

@@ -149,8 +149,7 @@ namespace CitizenPortal.Services
                 SendMail(MailID, CCMailID, BCCMailID, Subject, MsgBody, "2504", ResultTable.Rows[0]["AppID"].ToString(), kioskID);
             }
             JavaScriptSerializer js = new JavaScriptSerializer();
-            var Json = js.Serialize(objServiceResult);
-            return Json;
+            return js.Serialize(objServiceResult);
         }
         private string GetTreeFelledExemptedXML(string Data)
         {
@@ -197,10 +196,8 @@ namespace CitizenPortal.Services
                 }
             }
 
-            DataTable dt = Table;
             StringWriter writer = new StringWriter();
-            dt.TableName = "TBTreeFelledExemptedXML";
-            dt.WriteXml(writer);
+            Table.WriteXml(writer);
             string strTBContent = writer.ToString().Replace("\r", "").Replace("\n", "");
             return strTBContent;
 
@@ -235,10 +232,8 @@ namespace CitizenPortal.Services
                 }
             }
 
-            DataTable dt = Table;
             StringWriter writer = new StringWriter();
-            dt.TableName = "TBTreeFelledNonExemptedXML";
-            dt.WriteXml(writer);
+            Table.WriteXml(writer);
             string strTBContent = writer.ToString().Replace("\r", "").Replace("\n", "");
             return strTBContent;
 
@@ -372,8 +367,7 @@ namespace CitizenPortal.Services
                 }
                 SendMail(MailID, CCMailID, BCCMailID, Subject, MsgBody, "466", ResultTable.Rows[0]["AppID"].ToString(), kioskID);
                 JavaScriptSerializer js = new JavaScriptSerializer();
-            var Json = js.Serialize(objServiceResult);
-            return Json;
+            return js.Serialize(objServiceResult);
         }
         
     }
