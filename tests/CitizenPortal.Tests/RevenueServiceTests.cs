@@ -173,6 +173,14 @@ namespace CitizenPortal.Tests
                 Stored("InsertFellingPermissionData", "TreeFellingPermission", trees, "CONCAT(TreeFelledExemptedXML, TreeFelledNonExemptedXML)"));
         }
 
+        [Fact]
+        public void AMailThatCannotBeSentIsLogged()
+        {
+            var data = new Dictionary<string, string> { ["ApplicantName"] = "Asha Rawat", ["EmailID"] = "asha.rawat" + Rnd.Next(1000, 9999), ["MobileNo"] = "9811122233" };
+            Assert.Equal("Success", Json(Result("InsertIncomeCertificateData", ("Data", data)))["Status"].ToString());
+            Assert.Contains(" to " + data["EmailID"] + " not sent", File.ReadAllText(Path.Combine(Site.ServicesAppData, "services.log")));
+        }
+
         static Newtonsoft.Json.Linq.JObject Json(string s) => Newtonsoft.Json.Linq.JObject.Parse(s);
     }
 }

@@ -1,12 +1,15 @@
 using System;
 using System.Collections.Generic;
 using CitizenPortalLib;
+using log4net;
 
 namespace CitizenPortal.Services
 {
     /// <summary>What the services share (moved here from JKService): the values of the Session header, SMS, mail and the result they answer.</summary>
     public class ServiceBase
     {
+        private static readonly ILog m_Log = LogManager.GetLogger(typeof(ServiceBase));
+
         protected string GetCulture(List<Tuple<string, string>> SessionTuple)
         {
             string CurrentCulture = GetTupleValue(SessionTuple, "CurrentCulture");
@@ -59,6 +62,7 @@ namespace CitizenPortal.Services
             }
             catch (Exception e)
             {
+                m_Log.Error("Mail of application " + ApplicationID + " to " + MailID + " not sent", e);
             }
         }
         public class ServiceResult
