@@ -82,6 +82,8 @@ namespace CitizenPortal.Tests
             site.Post("/WebApp/G2G/DeptSummary.aspx", new Dictionary<string, string> { ["txtFromDate"] = "01/01/1998", ["txtToDate"] = "31/12/1998", ["ddlDepartment"] = "6", ["btnSearch"] = "Search" });
             Assert.Contains("<td>Rural Development Department</td>", site.Html);
             Assert.DoesNotContain("<td>Power Development Department</td>", site.Html);
+            site.Post("/WebApp/G2G/DeptSummary.aspx", new Dictionary<string, string> { ["txtFromDate"] = "31/13/1998", ["txtToDate"] = "31/12/1998", ["btnSearch"] = "Search" });
+            Assert.Contains("alert('Please Enter Valid Dates!');", site.Html);
 
             using (var browser = Site.Browser("Clerk"))  // its home page: the summary; a click on a count opens its grievances
             {

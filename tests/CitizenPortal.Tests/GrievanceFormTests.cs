@@ -79,11 +79,18 @@ namespace CitizenPortal.Tests
             Captcha(site);  // the browser shows the captcha
             site.Post(Form, new Dictionary<string, string> { ["txtMobNo"] = mobile, ["txtCaptchaText1"] = "WRONG", ["BtnSendOTP"] = "Send OTP" });
             Assert.Contains("Incorrect Captcha Code", site.Html);
+            Assert.DoesNotContain("value=\"WRONG\"", site.Html);
             string first = SendOtp(site, mobile);
             Assert.Contains("OTP Sent On Your Mobile No", site.Html);
-            var elsewhere = new Site();  // the number asks for an OTP again in another browser: only that latest one counts
-            elsewhere.Get(Form);
-            string latest = SendOtp(elsewhere, mobile);
+            string latest = "", digits = "";
+            for (int i = 0; i < 6; i++)  // the number asks for an OTP again in other browsers: only the latest one counts
+            {
+                var elsewhere = new Site();
+                elsewhere.Get(Form);
+                latest = SendOtp(elsewhere, mobile);
+                digits += latest + Site.Sql("SELECT SMSID FROM OTPInfo WHERE MobileNo = '" + mobile + "' ORDER BY OTPInfoID DESC LIMIT 1");
+            }
+            Assert.Contains("9", digits);  // every digit may occur in the OTPs and their SMS IDs
 
             site.Post(Form, new Dictionary<string, string> { ["txtOTP"] = first, ["BtnVerifyOTP"] = "Verify OTP" });
             Assert.Contains("OTP Varification Failed", site.Html);

@@ -55,6 +55,9 @@ namespace CitizenPortal.Tests
             html = Show("1", "01/02/2011", "28/02/2011");
             Assert.Contains("<td>MIS Beta</td>", html);
             Assert.DoesNotContain("MIS Alpha", html);
+
+            Site.Sql("UPDATE ReportFilterTb SET FilterCondition = 'Status = Disposed' WHERE UserID = ''");  // a query that fails shows its cause, not an empty report
+            Assert.Contains("Unknown column &#39;Disposed&#39;", Assert.Throws<Exception>(() => Show("1", "01/02/2011", "28/02/2011")).Message);
         }
 
         [Fact]

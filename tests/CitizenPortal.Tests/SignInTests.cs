@@ -15,10 +15,12 @@ namespace CitizenPortal.Tests
         }
 
         [Fact]
-        public void WrongPKeySignsNobodyIn()
+        public void WrongPKeyOrUnknownIdSignsNobodyIn()
         {
             var site = new Site();
             site.Get("/CitizenPLWebLTGA/WebForm1.aspx?Mode=Test&PKey=wrong&Id=DeptUser1");
+            Assert.Null(site.Location);
+            site.Get("/CitizenPLWebLTGA/WebForm1.aspx?Mode=Test&PKey=LocalTestKey&Id=NoSuchUser");
             Assert.Null(site.Location);
             site.Get("/CitizenPLWebLTGA/UnderConstruction.aspx");
             Assert.Contains("DEPARTMENT LOGIN", site.Html);

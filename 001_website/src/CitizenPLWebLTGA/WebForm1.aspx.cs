@@ -72,6 +72,14 @@ namespace CitizenPortal
 
                     DataTable dt1 = ds.Tables[1];
 
+                    if (dt.Rows.Count == 0)
+
+                    {
+
+                        return;
+
+                    }
+
 
 
                     CustomPrincipalSerializeModel serializeModel = new CustomPrincipalSerializeModel();

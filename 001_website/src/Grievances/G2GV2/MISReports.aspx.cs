@@ -188,7 +188,7 @@ namespace CitizenPortal.WebApp.G2GV2
                 }
                 catch (Exception ex)
                 {
-                    return null;
+                    throw;
                 }
             }
         }
@@ -219,7 +219,7 @@ namespace CitizenPortal.WebApp.G2GV2
                 }
                 catch (Exception ex)
                 {
-                    return null;
+                    throw;
                 }
             }
         }
@@ -261,7 +261,7 @@ namespace CitizenPortal.WebApp.G2GV2
                 }
                 catch (Exception ex)
                 {
-                    return null;
+                    throw;
                 }
             }
         }
@@ -295,7 +295,7 @@ namespace CitizenPortal.WebApp.G2GV2
                 }
                 catch (Exception ex)
                 {
-                    return null;
+                    throw;
                 }
             }
         }
@@ -947,7 +947,7 @@ namespace CitizenPortal.WebApp.G2GV2
             Response.ClearContent();
             Response.AddHeader("Content-Disposition", "attachment; filename=" + file.Name);
             Response.AddHeader("Content-Length", file.Length.ToString());
-            Response.ContentType = "text/plain";
+            Response.ContentType = "application/vnd.openxmlformats-officedocument.spreadsheetml.sheet";
             Response.Flush();
             Response.TransmitFile(file.FullName);
             Response.End();

@@ -67,8 +67,14 @@ namespace CitizenPortal.WebApp.G2G
 
             if (txtFromDate.Text != "" && txtToDate.Text != "")
             {
-                FromDate = Convert.ToDateTime(txtFromDate.Text).ToString("yyyy-MM-dd");
-                ToDate = Convert.ToDateTime(txtToDate.Text).ToString("yyyy-MM-dd");
+                DateTime From, To;
+                if (!DateTime.TryParse(txtFromDate.Text, out From) || !DateTime.TryParse(txtToDate.Text, out To))
+                {
+                    ClientScript.RegisterStartupScript(this.GetType(), "alert", "alert('Please Enter Valid Dates!');", true);
+                    return;
+                }
+                FromDate = From.ToString("yyyy-MM-dd");
+                ToDate = To.ToString("yyyy-MM-dd");
             }
             if (ddlDepartment.SelectedIndex > 0)
             {

@@ -273,7 +273,7 @@ namespace CitizenPortal.WebApp.G2G
 
             Response.Clear();
             Response.Buffer = true;
-            Response.AddHeader("content-disposition", "attachment;filename=Report_" + System.DateTime.Now + ".csv");
+            Response.AddHeader("content-disposition", "attachment;filename=Report_" + System.DateTime.Now.ToString("yyyyMMddHHmmss") + ".csv");
             Response.Charset = "";
             Response.ContentType = "application/text";
 
@@ -345,7 +345,7 @@ namespace CitizenPortal.WebApp.G2G
             dt = m_LoginBLL.GetDeptDetails(Session["LoginID"].ToString());
             if (dt.Rows.Count > 0)
             {
-                Response.Redirect("/WebApp/G2G/DeptRegistration.aspx?HODName=" + lblHODName.Text + "&MobileNo=" + lblMobileNo.Text + "&NodalOfficerName=" + lblNodalOfficerName.Text + "&ContactInfo=" + lblContactInfo.Text + "&EmailID=" + lblEmailID.Text + "");
+                Response.Redirect("/WebApp/G2G/DeptRegistration.aspx?HODName=" + HttpUtility.UrlEncode(lblHODName.Text) + "&MobileNo=" + HttpUtility.UrlEncode(lblMobileNo.Text) + "&NodalOfficerName=" + HttpUtility.UrlEncode(lblNodalOfficerName.Text) + "&ContactInfo=" + HttpUtility.UrlEncode(lblContactInfo.Text) + "&EmailID=" + HttpUtility.UrlEncode(lblEmailID.Text) + "");
             }
             else
             {

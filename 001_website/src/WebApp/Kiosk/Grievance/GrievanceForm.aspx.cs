@@ -194,7 +194,7 @@ namespace CitizenPortal.WebApp.Kiosk.Grievance
             }
         }
 
-        private void SendSMS(string MobileNo, string Message,string ContentID)
+        private bool SendSMS(string MobileNo, string Message,string ContentID)
         {
 
 
@@ -204,9 +204,11 @@ namespace CitizenPortal.WebApp.Kiosk.Grievance
                 EMailSMS objSMS = new EMailSMS();
 
                 objSMS.sendsms(MobileNo, Message, ContentID);
+                return true;
             }
             catch (Exception)
             {
+                return false;
             }
         }
         protected void btnSubmit_Click(object sender, EventArgs e)
@@ -458,54 +460,60 @@ namespace CitizenPortal.WebApp.Kiosk.Grievance
         protected void BtnSendOTP_Click(object sender, EventArgs e)
         {
             iCntImg++;
-            MySqlConnection con = new MySqlConnection(ConfigurationManager.ConnectionStrings["MasterDB"].ConnectionString);
-
-            if (txtMobNo.Text == "")
+            using (MySqlConnection con = new MySqlConnection(ConfigurationManager.ConnectionStrings["MasterDB"].ConnectionString))
             {
-                ClientScript.RegisterClientScriptBlock(this.GetType(), "PageScript", "alert('Please Enter Mobile To Verify!');", true);
-                txtOTP.Enabled = false;
-                BtnVerifyOTP.Enabled = false;
-                txtMobNo.Enabled = true;
-                return;
-            }
-            else if (Session["LoginCaptchaTest"].ToString() != txtCaptchaText1.Text.Trim())
-            {
-                string CaptchaMessage = "Incorrect Captcha Code. Please Re-Enter Captcha Code!";
-                ScriptManager.RegisterStartupScript(this, this.GetType(), "alert", "alert('" + CaptchaMessage + "');", true);
-                txtCaptchaCode.Text = "";
-                return;
-            }
-            string Msg;
-            switch (iCntImg)
-            {
-                case 1:
-                    GenerateOTP();
-                    Msg = "Dear Citizen, your OTP for registering grievance is : " + OTPText + " . From: Northvale Grievance Cell.";
-                    SendSMS(txtMobNo.Text, Msg, "SMS_TEMPLATE_ID_OTP");
-                    ScriptManager.RegisterStartupScript(this, this.GetType(), "alert", "alert('OTP Sent On Your Mobile No, Please Check And Verify!');", true);
-                    con.Open();
-                    MySqlCommand cmd = new MySqlCommand("InsertOTPInfoSP", con);
-                    cmd.CommandType = CommandType.StoredProcedure;
 
-                    cmd.Parameters.AddWithValue("@MobileNo", txtMobNo.Text);
-                    cmd.Parameters.AddWithValue("@OTPCode", OTPText);
-                    SMSId = SMSUnqID();
-                    cmd.Parameters.AddWithValue("@SMSID", SMSId);
-                    cmd.Parameters.AddWithValue("@CreatedOn", DateTime.Now);
-                    cmd.Parameters.AddWithValue("@CreatedBy", txtMobNo.Text);
+                if (txtMobNo.Text == "")
+                {
+                    ClientScript.RegisterClientScriptBlock(this.GetType(), "PageScript", "alert('Please Enter Mobile To Verify!');", true);
+                    txtOTP.Enabled = false;
+                    BtnVerifyOTP.Enabled = false;
+                    txtMobNo.Enabled = true;
+                    return;
+                }
+                else if (Session["LoginCaptchaTest"].ToString() != txtCaptchaText1.Text.Trim())
+                {
+                    string CaptchaMessage = "Incorrect Captcha Code. Please Re-Enter Captcha Code!";
+                    ScriptManager.RegisterStartupScript(this, this.GetType(), "alert", "alert('" + CaptchaMessage + "');", true);
+                    txtCaptchaText1.Text = "";
+                    return;
+                }
+                string Msg;
+                switch (iCntImg)
+                {
+                    case 1:
+                        GenerateOTP();
+                        Msg = "Dear Citizen, your OTP for registering grievance is : " + OTPText + " . From: Northvale Grievance Cell.";
+                        if (!SendSMS(txtMobNo.Text, Msg, "SMS_TEMPLATE_ID_OTP"))
+                        {
+                            ScriptManager.RegisterStartupScript(this, this.GetType(), "alert", "alert('OTP Could Not Be Sent On Your Mobile No, Please Try Again!');", true);
+                            return;
+                        }
+                        ScriptManager.RegisterStartupScript(this, this.GetType(), "alert", "alert('OTP Sent On Your Mobile No, Please Check And Verify!');", true);
+                        con.Open();
+                        MySqlCommand cmd = new MySqlCommand("InsertOTPInfoSP", con);
+                        cmd.CommandType = CommandType.StoredProcedure;
 
-                    cmd.ExecuteNonQuery();
-                    con.Close();
+                        cmd.Parameters.AddWithValue("@MobileNo", txtMobNo.Text);
+                        cmd.Parameters.AddWithValue("@OTPCode", OTPText);
+                        SMSId = SMSUnqID();
+                        cmd.Parameters.AddWithValue("@SMSID", SMSId);
+                        cmd.Parameters.AddWithValue("@CreatedOn", DateTime.Now);
+                        cmd.Parameters.AddWithValue("@CreatedBy", txtMobNo.Text);
 
-                    txtMobNo.Enabled = false;
-                    txtOTP.Enabled = true;
-                    BtnVerifyOTP.Enabled = true;
-                    BtnSendOTP.Enabled = false;
+                        cmd.ExecuteNonQuery();
+                        con.Close();
 
-                    btnResendOTP.Visible = true;
-                    btnResendOTP.Enabled = false;
-                    ScriptManager.RegisterClientScriptBlock(this, this.GetType(), "alert", "ShowReSMS();", true);
-                    break;
+                        txtMobNo.Enabled = false;
+                        txtOTP.Enabled = true;
+                        BtnVerifyOTP.Enabled = true;
+                        BtnSendOTP.Enabled = false;
+
+                        btnResendOTP.Visible = true;
+                        btnResendOTP.Enabled = false;
+                        ScriptManager.RegisterClientScriptBlock(this, this.GetType(), "alert", "ShowReSMS();", true);
+                        break;
+                }
             }
         }
 
@@ -515,7 +523,7 @@ namespace CitizenPortal.WebApp.Kiosk.Grievance
             string strNum = "";
             for (int i = 1; i < 11; i++)
             {
-                strNum += rd.Next(0, 9).ToString();
+                strNum += rd.Next(0, 10).ToString();
             }
 
             return strNum;
@@ -527,46 +535,48 @@ namespace CitizenPortal.WebApp.Kiosk.Grievance
             for (int i = 1; i < 7; i++)
             {
                 m_SecureRandom.GetBytes(buffer);
-                OTPText += (BitConverter.ToUInt32(buffer, 0) % 9).ToString();
+                OTPText += (BitConverter.ToUInt32(buffer, 0) % 10).ToString();
             }
         }
 
         protected void BtnVerifyOTP_Click(object sender, EventArgs e)
         {
             DataTable dt = new DataTable();
-            MySqlConnection con = new MySqlConnection(ConfigurationManager.ConnectionStrings["MasterDB"].ConnectionString);
-            con.Open();
-
-            MySqlCommand cmd = new MySqlCommand("ValidateOTPInfoSP", con);
-            cmd.CommandType = CommandType.StoredProcedure;
-            cmd.Parameters.AddWithValue("@MobileNo", txtMobNo.Text);
-            cmd.Parameters.AddWithValue("@OTPEntered", txtOTP.Text);
-
-            MySqlDataAdapter da = new MySqlDataAdapter(cmd);
-
-            da.Fill(dt);
-
-            if (dt.Rows.Count == 0)
+            using (MySqlConnection con = new MySqlConnection(ConfigurationManager.ConnectionStrings["MasterDB"].ConnectionString))
             {
-                ScriptManager.RegisterStartupScript(this, this.GetType(), "alert", "alert('OTP Varification Failed!!!');", true);
-                txtOTP.Text = "";
-                txtOTP.Enabled = true;
-                BtnVerifyOTP.Enabled = true;
-                txtMobileNo.Enabled = true;
-                AllDetails.Visible = false;
+                con.Open();
+
+                MySqlCommand cmd = new MySqlCommand("ValidateOTPInfoSP", con);
+                cmd.CommandType = CommandType.StoredProcedure;
+                cmd.Parameters.AddWithValue("@MobileNo", txtMobNo.Text);
+                cmd.Parameters.AddWithValue("@OTPEntered", txtOTP.Text);
+
+                MySqlDataAdapter da = new MySqlDataAdapter(cmd);
+
+                da.Fill(dt);
+
+                if (dt.Rows.Count == 0)
+                {
+                    ScriptManager.RegisterStartupScript(this, this.GetType(), "alert", "alert('OTP Varification Failed!!!');", true);
+                    txtOTP.Text = "";
+                    txtOTP.Enabled = true;
+                    BtnVerifyOTP.Enabled = true;
+                    txtMobileNo.Enabled = true;
+                    AllDetails.Visible = false;
+                }
+                else
+                {
+                    txtMobileNo.Text = txtMobNo.Text;
+                    ScriptManager.RegisterStartupScript(this, this.GetType(), "alert", "alert('OTP Verified Sucessfully!!!');", true);
+                    txtMobileNo.Text = txtMobNo.Text;
+                    txtOTP.Enabled = false;
+                    BtnVerifyOTP.Enabled = false;
+                    txtMobNo.Enabled = false;
+                    txtMobileNo.Enabled = false;
+                    AllDetails.Visible = true;
+                }
+                con.Close();
             }
-            else
-            {
-                txtMobileNo.Text = txtMobNo.Text;
-                ScriptManager.RegisterStartupScript(this, this.GetType(), "alert", "alert('OTP Verified Sucessfully!!!');", true);
-                txtMobileNo.Text = txtMobNo.Text;
-                txtOTP.Enabled = false;
-                BtnVerifyOTP.Enabled = false;
-                txtMobNo.Enabled = false;
-                txtMobileNo.Enabled = false;
-                AllDetails.Visible = true;
-            }
-            con.Close();
         }
 
         protected void ddlRegion_SelectedIndexChanged(object sender, EventArgs e)
@@ -580,47 +590,54 @@ namespace CitizenPortal.WebApp.Kiosk.Grievance
 
         protected void btnResendOTP_Click(object sender, EventArgs e)
         {
-            MySqlConnection con = new MySqlConnection(ConfigurationManager.ConnectionStrings["MasterDB"].ConnectionString);
-
-            if (txtMobNo.Text == "")
+            using (MySqlConnection con = new MySqlConnection(ConfigurationManager.ConnectionStrings["MasterDB"].ConnectionString))
             {
-                ClientScript.RegisterClientScriptBlock(this.GetType(), "PageScript", "alert('Please Enter Mobile To Verify!');", true);
-                txtOTP.Enabled = false;
-                BtnVerifyOTP.Enabled = false;
-                txtMobNo.Enabled = true;
-                return;
+
+                if (txtMobNo.Text == "")
+                {
+                    ClientScript.RegisterClientScriptBlock(this.GetType(), "PageScript", "alert('Please Enter Mobile To Verify!');", true);
+                    txtOTP.Enabled = false;
+                    BtnVerifyOTP.Enabled = false;
+                    txtMobNo.Enabled = true;
+                    return;
+                }
+                else if (Session["LoginCaptchaTest"].ToString() != txtCaptchaText1.Text.Trim())
+                {
+                    string CaptchaMessage = "Incorrect Captcha Code. Please Re-Enter Captcha Code!";
+                    ScriptManager.RegisterStartupScript(this, this.GetType(), "alert", "alert('" + CaptchaMessage + "');", true);
+                    txtCaptchaText1.Text = "";
+                    btnResendOTP.Enabled = true;
+                    return;
+                }
+                GenerateOTP();
+                string Msg = "Dear Citizen, your OTP for registering grievance is : " + OTPText + " . From: Northvale Grievance Cell.";
+                if (!SendSMS(txtMobNo.Text, Msg, "SMS_TEMPLATE_ID_OTP"))
+                {
+                    ScriptManager.RegisterStartupScript(this, this.GetType(), "alert", "alert('OTP Could Not Be Sent On Your Mobile No, Please Try Again!');", true);
+                    btnResendOTP.Enabled = true;
+                    return;
+                }
+                ScriptManager.RegisterStartupScript(this, this.GetType(), "alert", "alert('OTP Re-Sent On Your Mobile No, Please Check And Verify!');", true);
+                con.Open();
+                MySqlCommand cmd = new MySqlCommand("InsertOTPInfoSP", con);
+                cmd.CommandType = CommandType.StoredProcedure;
+
+                cmd.Parameters.AddWithValue("@MobileNo", txtMobNo.Text);
+                cmd.Parameters.AddWithValue("@OTPCode", OTPText);
+                SMSId = SMSUnqID();
+                cmd.Parameters.AddWithValue("@SMSID", SMSId);
+                cmd.Parameters.AddWithValue("@CreatedOn", DateTime.Now);
+                cmd.Parameters.AddWithValue("@CreatedBy", txtMobNo.Text);
+
+                cmd.ExecuteNonQuery();
+                con.Close();
+
+                txtMobNo.Enabled = false;
+                txtOTP.Enabled = true;
+                BtnVerifyOTP.Enabled = true;
+                btnResendOTP.Enabled = false;
+                ScriptManager.RegisterClientScriptBlock(this, this.GetType(), "alert", "ShowReSMS();", true);
             }
-            else if (Session["LoginCaptchaTest"].ToString() != txtCaptchaText1.Text.Trim())
-            {
-                string CaptchaMessage = "Incorrect Captcha Code. Please Re-Enter Captcha Code!";
-                ScriptManager.RegisterStartupScript(this, this.GetType(), "alert", "alert('" + CaptchaMessage + "');", true);
-                txtCaptchaText1.Text = "";
-                btnResendOTP.Enabled = true;
-                return;
-            }
-            GenerateOTP();
-            string Msg = "Dear Citizen, your OTP for registering grievance is : " + OTPText + " . From: Northvale Grievance Cell.";
-            SendSMS(txtMobNo.Text, Msg, "SMS_TEMPLATE_ID_OTP");
-            ScriptManager.RegisterStartupScript(this, this.GetType(), "alert", "alert('OTP Re-Sent On Your Mobile No, Please Check And Verify!');", true);
-            con.Open();
-            MySqlCommand cmd = new MySqlCommand("InsertOTPInfoSP", con);
-            cmd.CommandType = CommandType.StoredProcedure;
-
-            cmd.Parameters.AddWithValue("@MobileNo", txtMobNo.Text);
-            cmd.Parameters.AddWithValue("@OTPCode", OTPText);
-            SMSId = SMSUnqID();
-            cmd.Parameters.AddWithValue("@SMSID", SMSId);
-            cmd.Parameters.AddWithValue("@CreatedOn", DateTime.Now);
-            cmd.Parameters.AddWithValue("@CreatedBy", txtMobNo.Text);
-
-            cmd.ExecuteNonQuery();
-            con.Close();
-
-            txtMobNo.Enabled = false;
-            txtOTP.Enabled = true;
-            BtnVerifyOTP.Enabled = true;
-            btnResendOTP.Enabled = false;
-            ScriptManager.RegisterClientScriptBlock(this, this.GetType(), "alert", "ShowReSMS();", true);
         }
         protected void btnReset_Click(object sender, EventArgs e)
         {
